@@ -1,0 +1,7 @@
+namespace Online_RenveLin.SubClass
+{
+    /// <summary>
+    /// Gets the ClientHandler instance itself, not an identifier for it.
+    /// </summary>
+    delegate void DelClientDelegate(ClientHandler cl);
+}
