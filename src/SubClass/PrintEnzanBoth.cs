@@ -1134,5 +1134,7 @@ namespace Online_RenveLin.SubClass
         #endregion        
         #endregion
         #endregion
+            // SKELETON (to be written)
+        private void GraphDraw(int type, int dkLevelRange, int phLevelRange) { }
     }
 }

@@ -1110,7 +1110,7 @@ namespace Online_RenveLin.SubClass
             //帳票作成
             ReportGraphSetting(id , _reportGraph.GraphBitmap , _dsDaylyReport);
             //ヘッダー作成
-            ReportHeaderSetting();
+            ReportHeaderSetting(_tokki);
         }
 
         /// <summary>
@@ -1150,5 +1150,7 @@ namespace Online_RenveLin.SubClass
                 _yPoints10[i] = -1 ;
             }
         }
+            // SKELETON (to be written)
+        private void ReportGraphDraw(int type, int levelRange) { }
     }
 }

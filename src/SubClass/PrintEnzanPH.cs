@@ -1071,7 +1071,7 @@ namespace Online_RenveLin.SubClass
             GraphDraw(type, levelRange);
             ReportGraphSetting(id, _reportGraph.GraphBitmap, _dsDaylyReport);
             //---------------------------------------------------------
-            ReportHeaderSetting();
+            ReportHeaderSetting(_tokki);
         }
 
         #region Initialize method
@@ -1128,5 +1128,7 @@ namespace Online_RenveLin.SubClass
         }
         #endregion
 
+            // SKELETON (to be written)
+        private void GraphDraw(int type, int levelRange) { }
     }
 }
