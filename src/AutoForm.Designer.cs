@@ -184,6 +184,7 @@ namespace Online_RenveLin
             this.comboBox_StartTime.Size = new System.Drawing.Size(60, 20);
             this.comboBox_StartTime.TabIndex = 46;
             this.toolTip.SetToolTip(this.comboBox_StartTime, "レポートに表示する時間帯の\r\n開始時刻を指定します。");
+            this.comboBox_StartTime.SelectedIndexChanged += new System.EventHandler(this.cmbTimeSt_SelectedIndexChanged);
             // 
             // button_Delete
             // 

@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Online_RenveLin.DataSet;
+using Online_RenveLin.SubClass;
+using Xunit;
+
+namespace Online_RenveLin.Tests
+{
+    /// <summary>
+    /// 127.0.0.1で待ち受ける最小のSMTPサーバ（受け取ったメールを記録する）
+    /// </summary>
+    public sealed class LocalSmtp : IDisposable
+    {
+        public sealed class Mail
+        {
+            public readonly List<string> To = new List<string>();
+            public string Data = "";
+        }
+
+        private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<Mail> Mails = new List<Mail>();
+        public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
+
+        public LocalSmtp()
+        {
+            _listener.Start();
+            new Thread(Run) { IsBackground = true }.Start();
+        }
+
+        private void Run()
+        {
+            try
+            {
+                while (true)
+                {
+                    using (TcpClient client = _listener.AcceptTcpClient())
+                    {
+                        Serve(client.GetStream());
+                    }
+                }
+            }
+            catch { }
+        }
+
+        private void Serve(NetworkStream stream)
+        {
+            Encoding latin1 = Encoding.GetEncoding(28591);
+            StreamReader reader = new StreamReader(stream, latin1);
+            StreamWriter writer = new StreamWriter(stream, latin1) { AutoFlush = true, NewLine = "\r\n" };
+            writer.WriteLine("220 localhost");
+            Mail mail = new Mail();
+            string line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                string cmd = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
+                if (cmd == "RCPT")
+                {
+                    mail.To.Add(Regex.Match(line, "<(.*)>").Groups[1].Value);
+                }
+                else if (cmd == "DATA")
+                {
+                    writer.WriteLine("354 go on");
+                    StringBuilder data = new StringBuilder();
+                    while ((line = reader.ReadLine()) != ".")
+                    {
+                        data.Append(line).Append("\r\n");
+                    }
+                    mail.Data = data.ToString();
+                    lock (Mails) Mails.Add(mail);
+                    mail = new Mail();
+                }
+                else if (cmd == "QUIT")
+                {
+                    writer.WriteLine("221 bye");
+                    return;
+                }
+                writer.WriteLine("250 ok");
+            }
+        }
+
+        /// <summary>
+        /// メール件数がcountになるまで（最長20秒）画面のメッセージを処理して待つ
+        /// </summary>
+        public void WaitFor(int count)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(20);
+            while (Mails.Count < count && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// ヘッダ値のエンコード語（=?charset?B?...?=）の文字セットと復号した文字列
+        /// </summary>
+        public static string DecodeHeader(Mail mail, string name, out string charset)
+        {
+            string value = Regex.Match(mail.Data, "^" + name + ": (.*(\r\n[ \t].*)*)", RegexOptions.Multiline | RegexOptions.IgnoreCase).Groups[1].Value;
+            string cs = null;
+            string text = Regex.Replace(value.Replace("\r\n", ""), @"=\?([^?]+)\?([BbQq])\?([^?]*)\?=\s*", m =>
+            {
+                cs = m.Groups[1].Value;
+                string t = m.Groups[3].Value;
+                byte[] bytes = m.Groups[2].Value.ToUpperInvariant() == "B" ? Convert.FromBase64String(t)
+                    : Encoding.GetEncoding(28591).GetBytes(Regex.Replace(t.Replace('_', ' '), "=([0-9A-Fa-f]{2})", q => ((char)Convert.ToByte(q.Groups[1].Value, 16)).ToString()));
+                return Encoding.GetEncoding(cs).GetString(bytes);
+            });
+            charset = cs;
+            return text;
+        }
+
+        public void Dispose()
+        {
+            _listener.Stop();
+        }
+    }
+
+    public class AutoReportTests
+    {
+        #region 補助
+
+        private static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 画面を表示してShownイベントまで処理する
+        /// </summary>
+        private static void ShowForm(Form form)
+        {
+            form.Show();
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// オプション画面と同じ形でSmtp.xmlを書き、MainFormの読込みでConfigClassへ設定する
+        /// </summary>
+        private static void SmtpSetting(MainForm main, int port)
+        {
+            using (SmtpDataSet ds = new SmtpDataSet())
+            {
+                SmtpDataSet.TSMTPRow row = ds.TSMTP.NewTSMTPRow();
+                row.FromAddress = "renvelin@example.com";
+                row.SmtpServer = "127.0.0.1";
+                row.SmtpPort = port;
+                row.SslFlag = false;
+                row.NinFlag = false;
+                ds.TSMTP.Rows.Add(row);
+                ds.WriteXml(Path.Combine(ConfigClass.SaveFolder, "Smtp.xml"));
+            }
+            Call(main, "SmtpSetting");
+        }
+
+        /// <summary>
+        /// 日報自動送信設定画面で送信先を追加する
+        /// </summary>
+        private static void AddAddress(AutoForm form, string address)
+        {
+            ((TextBox)Get(form, "textBox_ToMailAddress")).Text = address;
+            Click(form, "btnAddMail_Click");
+        }
+
+        #endregion
+
+        #region 日報自動送信設定画面
+
+        [Fact]
+        public void AutoForm_SavesSettingsAndReloadsThem()
+        {
+            using (TempSite site = new TempSite())
+            {
+                using (AutoForm form = new AutoForm())
+                {
+                    ShowForm(form);
+                    ((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked = true;
+                    AddAddress(form, "a@example.com");
+                    AddAddress(form, "b@example.com");
+                    // 開始時刻を選ぶと終了時刻の一覧が開始より後の時刻に作り直される
+                    ComboBox start = (ComboBox)Get(form, "comboBox_StartTime");
+                    ComboBox end = (ComboBox)Get(form, "comboBox_EndTime");
+                    start.SelectedIndex = 9;
+                    Assert.Equal(15, end.Items.Count);
+                    Assert.Equal("10:00", end.Items[0]);
+                    Assert.Equal("24:00", end.SelectedItem);
+                    end.SelectedIndex = 5;
+                    ((CheckBox)Get(form, "checkBox_PrintDate")).Checked = false;
+                    ((RadioButton)Get(form, "radioButton_Graph10Min")).Checked = true;
+                    ((CheckBox)Get(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked = true;
+                    ((CheckBox)Get(form, "checkBox_EnzanRangeExceptMaintenance")).Checked = true;
+                    ((CheckBox)Get(form, "checkBox_AvgDK")).Checked = false;
+                    ((TextBox)Get(form, "textBox_Tokki")).Text = "特記事項";
+                    Click(form, "btnOk_Click");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+
+                using (AutoDataSet ds = new AutoDataSet())
+                {
+                    ds.ReadXml(Path.Combine(site.SitePath, "AutoSetting.xml"));
+                    Assert.Equal(1, ds.TAUTO.Rows.Count);
+                    Assert.Equal("09:00", ds.TAUTO[0].StartTime);
+                    Assert.Equal("15:00", ds.TAUTO[0].EndTime);
+                    Assert.Equal(10, ds.TAUTO[0].EnzanType);
+                }
+
+                using (AutoForm form = new AutoForm())
+                {
+                    ShowForm(form);
+                    Assert.True(((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked);
+                    Assert.False(((CheckBox)Get(form, "checkBox_PrintDate")).Checked);
+                    Assert.True(((RadioButton)Get(form, "radioButton_Graph10Min")).Checked);
+                    Assert.False(((RadioButton)Get(form, "radioButton_Graph01Min")).Checked);
+                    Assert.True(((CheckBox)Get(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked);
+                    Assert.True(((CheckBox)Get(form, "checkBox_EnzanRangeExceptMaintenance")).Checked);
+                    Assert.True(((CheckBox)Get(form, "checkBox_AvgPH")).Checked);
+                    Assert.False(((CheckBox)Get(form, "checkBox_AvgDK")).Checked);
+                    Assert.Equal("特記事項", ((TextBox)Get(form, "textBox_Tokki")).Text);
+                    // 読み直しても送信先は重複しない
+                    AutoDataSet ds = (AutoDataSet)Get(form, "dataset_Auto");
+                    Assert.Equal(2, ds.TMAIL.Rows.Count);
+                    Assert.Equal("b@example.com", ds.TMAIL[1].AutoAddress);
+                }
+            }
+        }
+
+        [Fact]
+        public void AutoForm_WithAutoSendOff_SavesFlagAndRecipientsAndLoadsWithoutError()
+        {
+            using (TempSite site = new TempSite())
+            {
+                using (AutoForm form = new AutoForm())
+                {
+                    ShowForm(form);
+                    AddAddress(form, "a@example.com");
+                    Click(form, "btnOk_Click");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+
+                // 画面の読込みと、受信中の自動日報が使う読込み
+                using (AutoForm form = new AutoForm())
+                {
+                    ShowForm(form);
+                    Assert.False(((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked);
+                    Assert.Equal(1, ((AutoDataSet)Get(form, "dataset_Auto")).TMAIL.Rows.Count);
+                }
+                AutoReport report = new AutoReport(null, new ColorItem(), new AlarmItem(), new AlarmItem());
+                report.LoadFromFile();
+                AutoItem item = new AutoItem();
+                item.LoadFromFile();
+                Assert.False(item.AutoFlag);
+                Assert.Equal(new List<string> { "a@example.com" }, item.ToAddressCollection);
+            }
+        }
+
+        [Fact]
+        public void AutoForm_Ok_RequiresRecipientAndReportItemWhileAutoSendIsOn()
+        {
+            using (TempSite site = new TempSite())
+            using (AutoForm form = new AutoForm())
+            using (ModalCloser closer = new ModalCloser())
+            {
+                ShowForm(form);
+                ((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked = true;
+                Click(form, "btnOk_Click");
+
+                AddAddress(form, "a@example.com");
+                ((CheckBox)Get(form, "checkBox_AvgPH")).Checked = false;
+                ((CheckBox)Get(form, "checkBox_AvgDK")).Checked = false;
+                Click(form, "btnOk_Click");
+
+                Assert.Equal(2, closer.Messages.Count);
+                Assert.StartsWith("送信先アドレスを入力してください。", closer.Messages[0]);
+                Assert.StartsWith("日報を作成する項目を選択してください。", closer.Messages[1]);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.False(File.Exists(Path.Combine(site.SitePath, "AutoSetting.xml")));
+            }
+        }
+
+        [Fact]
+        public void AutoForm_TestMail_ReachesLocalListenerWithIso2022JpSubject()
+        {
+            using (TempSite site = new TempSite())
+            using (LocalSmtp smtp = new LocalSmtp())
+            using (MainForm main = new MainForm())
+            using (AutoForm form = new AutoForm())
+            using (ModalCloser closer = new ModalCloser())
+            {
+                SmtpSetting(main, smtp.Port);
+                ShowForm(form);
+                AddAddress(form, "a@example.com");
+                AddAddress(form, "b@example.com");
+                Click(form, "btnSendTest_Click");
+                smtp.WaitFor(1);
+
+                Assert.Equal(new List<string> { "送信テストの確認" }, closer.Captions);
+                Assert.Equal(1, smtp.Mails.Count);
+                Assert.Equal(new List<string> { "a@example.com", "b@example.com" }, smtp.Mails[0].To);
+                string charset;
+                Assert.Equal("【送信テスト】現場A", LocalSmtp.DecodeHeader(smtp.Mails[0], "Subject", out charset));
+                Assert.Equal("iso-2022-jp", charset.ToLowerInvariant());
+            }
+        }
+
+        #endregion
+    }
+}
