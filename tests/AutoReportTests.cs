@@ -157,9 +157,9 @@ namespace Online_RenveLin.Tests
         }
 
         /// <summary>
-        /// オプション画面と同じ形でSmtp.xmlを書き、MainFormの読込みでConfigClassへ設定する
+        /// オプション画面と同じ形でSmtp.xmlを書く
         /// </summary>
-        private static void SmtpSetting(MainForm main, int port)
+        private static void WriteSmtp(int port)
         {
             using (SmtpDataSet ds = new SmtpDataSet())
             {
@@ -172,7 +172,6 @@ namespace Online_RenveLin.Tests
                 ds.TSMTP.Rows.Add(row);
                 ds.WriteXml(Path.Combine(ConfigClass.SaveFolder, "Smtp.xml"));
             }
-            Call(main, "SmtpSetting");
         }
 
         /// <summary>
@@ -182,6 +181,79 @@ namespace Online_RenveLin.Tests
         {
             ((TextBox)Get(form, "textBox_ToMailAddress")).Text = address;
             Click(form, "btnAddMail_Click");
+        }
+
+
+        /// <summary>
+        /// 受信時と同じ形で1日分のブロック（10分間、1分毎）を日フォルダへ保存する
+        /// </summary>
+        private static void WriteDay(TempSite site, DateTime day)
+        {
+            string folder = Path.Combine(site.SerialPath, day.ToString("yyyyMMdd"));
+            Directory.CreateDirectory(folder);
+            DateTime start = day.AddHours(9);
+            string headerId = start.ToString("yyyyMMddHHmmss");
+            RenveLin renvelin = new RenveLin(false, new AlarmItem(), new AlarmItem());
+            RENVELINDataSet.THEADERRow header = renvelin.NewHeaderRow();
+            header.StartTime = start;
+            header.HeaderID = headerId;
+            header.SerialNum = ConfigClass.SerialNum;
+            header.PHID = 1; header.DKID = 2; header.MNID = 3; header.DKTYPE = 0;
+            header.PHWH = 8.6m; header.PHWL = 5.8m; header.DKW = 100;
+            renvelin.AddHeader(header);
+            for (int i = 0; i < 10; i++)
+            {
+                RENVELINDataSet.TDPHRow row = renvelin.NewDataRow();
+                row.SokuteiTime = start.AddMinutes(i);
+                row.PHID = 1; row.DKID = 2; row.MNID = 3;
+                row.PHSTS = 0; row.DKSTS = 0; row.MNSTS = 0;
+                row.PH = 7.0m + i / 10m; row.DK = (short)(10 + i); row.MN = 0;
+                row.HeaderID = headerId;
+                renvelin.AddData(row);
+            }
+            renvelin.SaveToXML(Path.Combine(folder, start.ToString("yyyyMMddHHmm") + "_" + start.AddMinutes(10).ToString("yyyyMMddHHmmss") + ".xml"));
+        }
+
+        /// <summary>
+        /// 自動送信ONの設定ファイル（画面の保存と同じ形）
+        /// </summary>
+        private static void WriteAutoSetting(TempSite site, params string[] addresses)
+        {
+            using (AutoDataSet ds = new AutoDataSet())
+            {
+                AutoDataSet.TAUTORow row = ds.TAUTO.NewTAUTORow();
+                row.AutoFlag = true;
+                row.StartTime = "00:00";
+                row.EndTime = "24:00";
+                row.PrintDateFlag = true;
+                row.EnzanType = 1;
+                row.ExceptOutOfLimitFlag = false;
+                row.ExceptMaintenanceFlag = false;
+                row.AvgPHFlag = true;
+                row.AvgDKFlag = true;
+                row.Tokki = "自動特記";
+                ds.TAUTO.Rows.Add(row);
+                foreach (string address in addresses)
+                {
+                    AutoDataSet.TMAILRow mail = ds.TMAIL.NewTMAILRow();
+                    mail.AutoAddress = address;
+                    ds.TMAIL.Rows.Add(mail);
+                }
+                ds.WriteXml(Path.Combine(site.SitePath, "AutoSetting.xml"));
+            }
+        }
+
+        /// <summary>
+        /// MainFormを起動時と同じく表示し（設定ファイルの読込み）、その自動日報の前日分を今すぐ作らせる
+        /// </summary>
+        private static AutoReport RunYesterday(MainForm main, DateTime yesterday)
+        {
+            ConfigClass.OpStartFlag = false;
+            ShowForm(main);
+            AutoReport report = (AutoReport)Get(main, "_autoReport");
+            typeof(AutoReport).GetField("_now", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(report, yesterday);
+            report.debug();
+            return report;
         }
 
         #endregion
@@ -308,7 +380,8 @@ namespace Online_RenveLin.Tests
             using (AutoForm form = new AutoForm())
             using (ModalCloser closer = new ModalCloser())
             {
-                SmtpSetting(main, smtp.Port);
+                WriteSmtp(smtp.Port);
+                Call(main, "SmtpSetting");
                 ShowForm(form);
                 AddAddress(form, "a@example.com");
                 AddAddress(form, "b@example.com");
@@ -321,6 +394,43 @@ namespace Online_RenveLin.Tests
                 string charset;
                 Assert.Equal("【送信テスト】現場A", LocalSmtp.DecodeHeader(smtp.Mails[0], "Subject", out charset));
                 Assert.Equal("iso-2022-jp", charset.ToLowerInvariant());
+            }
+        }
+
+        #endregion
+
+        #region 自動日報
+
+        [Fact]
+        public void AutoReport_ExportsYesterdaysReportAndMailsItToEachRecipient()
+        {
+            using (TempSite site = new TempSite())
+            using (LocalSmtp smtp = new LocalSmtp())
+            using (MainForm main = new MainForm())
+            {
+                DateTime yesterday = DateTime.Today.AddDays(-1);
+                WriteSmtp(smtp.Port);
+                WriteAutoSetting(site, "a@example.com", "b@example.com");
+                WriteDay(site, yesterday);
+                AutoReport report = RunYesterday(main, yesterday);
+                smtp.WaitFor(1);
+
+                string pdf = Path.Combine(site.SerialPath, yesterday.ToString("yyyyMMdd") + ".pdf");
+                Assert.True(File.Exists(pdf));
+                string text = File.ReadAllText(pdf);
+                Assert.Contains("自動特記", text);
+                Assert.Equal(1, smtp.Mails.Count);
+                LocalSmtp.Mail mail = smtp.Mails[0];
+                Assert.Equal(new List<string> { "a@example.com", "b@example.com" }, mail.To);
+                string charset;
+                Assert.Equal("濁度・ｐＨ測定結果報告書［日報］ 現場A", LocalSmtp.DecodeHeader(mail, "Subject", out charset));
+                // 添付（base64）は出力したファイルそのもの
+                Match part = Regex.Match(mail.Data, "name=\"?" + yesterday.ToString("yyyyMMdd") + "\\.pdf\"?[^\r]*\r\n(?:[^\r]+\r\n)*\r\n([A-Za-z0-9+/=\r\n]+)");
+                Assert.True(part.Success);
+                Assert.Equal(File.ReadAllBytes(pdf), Convert.FromBase64String(part.Groups[1].Value.Replace("\r\n", "")));
+                // 送信できたので次の対象日は今日
+                Assert.Equal(DateTime.Today, Get(report, "_now"));
+                main.Close();
             }
         }
 
