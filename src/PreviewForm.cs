@@ -2,9 +2,26 @@ using System.Windows.Forms;
 
 namespace Online_RenveLin
 {
-    // SKELETON (to be written): レポートのプレビュー画面
+    /// <summary>
+    /// レポートのプレビュー画面
+    /// </summary>
     public partial class PreviewForm : Form
     {
-        public object ReportSource { get; set; }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public PreviewForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 表示するレポート
+        /// </summary>
+        public object ReportSource
+        {
+            get { return this.crystalReportViewer.ReportSource; }
+            set { this.crystalReportViewer.ReportSource = value; }
+        }
     }
 }

@@ -2,9 +2,26 @@ using System.Windows.Forms;
 
 namespace Online_RenveLin
 {
-    // SKELETON (to be written): 処理中の表示画面
+    /// <summary>
+    /// 処理中の表示画面（ProgressDialog が別スレッドで表示する。閉じるボタンは持たない）
+    /// </summary>
     public partial class ProgressForm : Form
     {
-        public string ProgMessage { get; set; }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public ProgressForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 表示するメッセージ
+        /// </summary>
+        public string ProgMessage
+        {
+            get { return this.label_Message.Text; }
+            set { this.label_Message.Text = value; }
+        }
     }
 }

@@ -1134,7 +1134,23 @@ namespace Online_RenveLin.SubClass
         #endregion        
         #endregion
         #endregion
-            // SKELETON (to be written)
-        private void GraphDraw(int type, int dkLevelRange, int phLevelRange) { }
+
+        #region グラフ描画
+        /// <summary>
+        /// その日のグラフ（濁度・pHの平均値線と規制値線、メンテナンス）を描き、縦軸の目盛りを設定する
+        /// </summary>
+        private void GraphDraw(int type, int dkLevelRange, int phLevelRange)
+        {
+            Bitmap bmp = _reportGraph.GraphBitmap;
+            GraphBaseDraw(bmp, type, _penMaintenance);
+            GraphKiseiDraw(bmp, _dk.dataToPoint((decimal)_dk.AlarmItem.Max, dkLevelRange), _dk.PenKiseiLine);
+            GraphKiseiDraw(bmp, _ph.dataToPoint((decimal)_ph.AlarmItem.Max / 10, phLevelRange), _ph.PenKiseiLine);
+            GraphKiseiDraw(bmp, _ph.dataToPoint((decimal)_ph.AlarmItem.Min / 10, phLevelRange), _ph.PenKiseiLine);
+            GraphLineDraw(bmp, type, _dk.YPoints01, _dk.YPoints10, _dk.PenDataLine);
+            GraphLineDraw(bmp, type, _ph.YPoints01, _ph.YPoints10, _ph.PenDataLine);
+            SetGraphScaleY_DK(dkLevelRange);
+            SetGraphScaleY_PH(phLevelRange);
+        }
+        #endregion
     }
 }

@@ -1102,6 +1102,7 @@ namespace Online_RenveLin.SubClass
             //表データ作成
             ReportTableDataSetting(limited, mainte, id);
             //グラフ表データ作成
+            YPointClear();
             ReportGraphDataSetting(type, limited, mainte, levelRange);
             //メンテナンスデータ作成
             ReportGraphMaintenanceDataSetting(type);
@@ -1150,7 +1151,16 @@ namespace Online_RenveLin.SubClass
                 _yPoints10[i] = -1 ;
             }
         }
-            // SKELETON (to be written)
-        private void ReportGraphDraw(int type, int levelRange) { }
+
+        /// <summary>
+        /// その日のグラフ（平均値線・規制値線・メンテナンス）を描き、縦軸の目盛りを設定する
+        /// </summary>
+        private void ReportGraphDraw(int type, int levelRange)
+        {
+            GraphBaseDraw(_reportGraph.GraphBitmap, type, _penMaintenance);
+            GraphKiseiDraw(_reportGraph.GraphBitmap, dataToPoint((decimal)_alarmItem.Max, levelRange), _penKiseiLine);
+            GraphLineDraw(_reportGraph.GraphBitmap, type, _yPoints01, _yPoints10, _penDataLine);
+            SetGraphScaleY_DK(levelRange);
+        }
     }
 }

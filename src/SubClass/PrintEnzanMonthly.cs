@@ -70,9 +70,7 @@ namespace Online_RenveLin.SubClass
                 {
 
                     ReportMonthlyDataSet.MonthlysRow row = (ReportMonthlyDataSet.MonthlysRow)_dsMonthlyReport.Monthlys.Rows[_countDate];
-                    // Only the day of month is compared, not month or year, so a pH or DK row that
-                    // matches a later month's day number would be placed there.
-                    if (row.DayTime.Day == phRow.StartTime.Day && row.DayTime.Day == dkRow.StartTime.Day)
+                    if (row.DayTime.Date == phRow.StartTime.Date && row.DayTime.Date == dkRow.StartTime.Date)
                     {
                         _countDay++;
 
@@ -124,7 +122,7 @@ namespace Online_RenveLin.SubClass
                         _countDate++;
                         break;
                     }
-                    else if (row.DayTime.Day < phRow.StartTime.Day && row.DayTime.Day < dkRow.StartTime.Day)
+                    else if (row.DayTime.Date < phRow.StartTime.Date && row.DayTime.Date < dkRow.StartTime.Date)
                     {
                         _countDate++;
                     }
@@ -140,18 +138,16 @@ namespace Online_RenveLin.SubClass
         }
 
         /// <summary>
-        /// Writes the running totals into the summary row whose MonthlyID matches; the totals are
-        /// never reset here, so they carry over into any later month.
+        /// Writes the running totals into the summary row whose MonthlyID matches; a month without
+        /// data leaves its summary row empty.
         /// </summary>
         private void MonthDataToRow(string id)
         {
             for (int i = 0; i < _dsMonthlyReport.HeaderInfo.Rows.Count; i++)
             {
                 ReportMonthlyDataSet.HeaderInfoRow rowInfo = (ReportMonthlyDataSet.HeaderInfoRow)_dsMonthlyReport.HeaderInfo.Rows[i];
-                if (rowInfo.MonthlyID == id)
+                if (rowInfo.MonthlyID == id && _countDay > 0)
                 {
-                    // Divides by the count of matched days; if no day matched, _countDay is zero
-                    // and this throws DivideByZeroException.
                     rowInfo.DayAvgPH = _AvgPH / _countDay;
                     rowInfo.DayMinPH = _MinPH;
                     rowInfo.DayMinPHTime = _MinPHTime;
@@ -222,6 +218,8 @@ namespace Online_RenveLin.SubClass
         public void MonthSetting(string id)
         {
             MonthDataToRow(id);
+            _countDay = 0; _AvgPH = _MaxPH = _AvgDK = _MaxDK = 0; _MinPH = 14.0M; _MinDK = 500.0M;
+            _MinPHTime = _MaxPHTime = _MinDKTime = _MaxDKTime = DateTime.MinValue;
             ReportHeaderSetting(_tokki);
         }
 

@@ -1065,6 +1065,7 @@ namespace Online_RenveLin.SubClass
         public void DaySetting(int type, bool limited, bool mainte, int levelRange, string id)
         {
             ReportTableDataSetting(limited, mainte, id);//規制値、粁推移
+            YPointClear();
             ReportGraphDataSetting(type, limited, mainte, levelRange);
             ReportGraphMaintenanceDataSetting(type);        // 点検レポート
             //---------------------------------------------------------
@@ -1128,7 +1129,19 @@ namespace Online_RenveLin.SubClass
         }
         #endregion
 
-            // SKELETON (to be written)
-        private void GraphDraw(int type, int levelRange) { }
+        #region グラフ描画
+        /// <summary> その日のグラフ（平均値線・規制値線・メンテナンス）を描き、縦軸の目盛りを設定する
+        /// </summary>
+        /// <param name="type">1,10,60</param>
+        /// <param name="levelRange">リミット Range</param>
+        private void GraphDraw(int type, int levelRange)
+        {
+            GraphBaseDraw(_reportGraph.GraphBitmap, type, _penMaintenance);
+            GraphKiseiDraw(_reportGraph.GraphBitmap, dataToPoint((decimal)_alarmItem.Max / 10, levelRange), _penKiseiLine);
+            GraphKiseiDraw(_reportGraph.GraphBitmap, dataToPoint((decimal)_alarmItem.Min / 10, levelRange), _penKiseiLine);
+            GraphLineDraw(_reportGraph.GraphBitmap, type, _yPoints01, _yPoints10, _penDataLine);
+            SetGraphScaleY_PH(levelRange);
+        }
+        #endregion
     }
 }

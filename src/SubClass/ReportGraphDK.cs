@@ -3,11 +3,30 @@ using System.Drawing;
 
 namespace Online_RenveLin.SubClass
 {
-    // SKELETON (to be written)
+    /// <summary>
+    /// 日報（濁度）のグラフ画像（1日分を横720ピクセル、縦軸は0～251、下にメンテナンス帯）
+    /// </summary>
     public class ReportGraphDK
     {
-        public Bitmap GraphBitmap { get; set; }
-        public DateTime GetBaseTime01(int index) { return DateTime.MinValue; }
-        public DateTime GetBaseTime10(int index) { return DateTime.MinValue; }
+        /// <summary>
+        /// グラフ画像
+        /// </summary>
+        public Bitmap GraphBitmap { get; } = new Bitmap(721, 259);
+
+        /// <summary>
+        /// 1分枠の時刻（時・分のみ使う）
+        /// </summary>
+        public DateTime GetBaseTime01(int index)
+        {
+            return DateTime.Today.AddMinutes(index);
+        }
+
+        /// <summary>
+        /// 10分枠の時刻（時・分のみ使う）
+        /// </summary>
+        public DateTime GetBaseTime10(int index)
+        {
+            return DateTime.Today.AddMinutes(index * 10);
+        }
     }
 }

@@ -2,9 +2,25 @@ using System.Windows.Forms;
 
 namespace Online_RenveLin.UserControls
 {
-    // SKELETON (to be written): 月報の設定
+    /// <summary>
+    /// 月報の設定（特記事項）。日報が既定のため初めは非表示
+    /// </summary>
     public partial class ReportMonthlyControl : UserControl
     {
-        public string Tokki { get { return ""; } }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public ReportMonthlyControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 特記事項
+        /// </summary>
+        public string Tokki
+        {
+            get { return this.textBox_Tokki.Text; }
+        }
     }
 }
