@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Online_RenveLin
@@ -22,6 +23,15 @@ namespace Online_RenveLin
         {
             get { return this.label_Message.Text; }
             set { this.label_Message.Text = value; }
+        }
+
+        /// <summary>
+        /// 表示後に Activated を発生させる（ProgressDialog.Show はこれを待つ。ウィンドウマネージャのない環境では活性化が通知されない）
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnActivated(e);
         }
     }
 }

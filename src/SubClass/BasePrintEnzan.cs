@@ -152,7 +152,7 @@ namespace Online_RenveLin.SubClass
                 {
                     if (marks[i] != 0)
                     {
-                        g.FillRectangle(brush, i * slot, MAINTENANCE_TOP, slot * step, 4);
+                        g.FillRectangle(brush, i * slot, MAINTENANCE_TOP, Math.Max(slot * step, 1), 4);
                     }
                 }
             }
