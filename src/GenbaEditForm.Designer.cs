@@ -60,6 +60,7 @@ namespace Online_RenveLin
             this.textBox_GenbaName.Name = "textBox_GenbaName";
             this.textBox_GenbaName.Size = new System.Drawing.Size(400, 19);
             this.textBox_GenbaName.TabIndex = 1;
+            this.textBox_GenbaName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtGenbaName_KeyPress);
             // 
             // label_Location
             // 

@@ -191,6 +191,15 @@ namespace Online_RenveLin
         }
 
         /// <summary>
+        /// 現場名のキー入力チェック
+        /// </summary>
+        private void txtGenbaName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Characters that cannot be used in a folder name are refused.
+            e.Handled = AssistClass.KeyCheck(e.KeyChar);
+        }
+
+        /// <summary>
         /// シリアル番号のキー入力チェック
         /// </summary>
         private void txtSerialNum_KeyPress(object sender, KeyPressEventArgs e)

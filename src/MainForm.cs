@@ -815,6 +815,8 @@ namespace Online_RenveLin
 
             if (!AssistClass.UsbCodeCheck()) return;
             using (GenbaAdmForm frm = new GenbaAdmForm()) { frm.ShowDialog(); }
+            // With the current site deleted and none chosen, the program ends as it does at start.
+            if (ConfigClass.GenbaName == "none") { Close(); return; }
             label_NameGenBa.Text = ConfigClass.GenbaName;
             label_NameLocation.Text = ConfigClass.LocationName;
             AlarmSetting();

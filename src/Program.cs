@@ -184,6 +184,7 @@ namespace Online_RenveLin
 
             Properties.Settings.Default.SerialNum = ConfigClass.SerialNum;
             Properties.Settings.Default.LocationName = ConfigClass.LocationName;
+            Properties.Settings.Default.StartDate = ConfigClass.StartDate;
             Properties.Settings.Default.Save();
         }
     }
