@@ -30,18 +30,18 @@ namespace Online_RenveLin.Tests
         }
 
         /// <summary>
-        /// 10:00台と10:10台の2ブロック（10:10台は2回保存）と11:00台のブロック、翌日の計測値、データでないファイル。
-        /// pHの上下限 6.0～8.6、濁度の上限 50。
+        /// 10:00台（時刻順でない）と10:10台（2回保存）と11:00台（濁度 -1 と翌日の計測値を含む）のブロック、
+        /// データでないファイル。pHの上下限 6.0～8.6、濁度の上限 50。
         /// </summary>
         static EnzanClass LoadSample(TempSite site, out string dayFolder)
         {
             dayFolder = Path.Combine(site.SerialPath, Day.ToString("yyyyMMdd"));
             WriteBlock(dayFolder, Day.AddHours(10), 0,
-                R(10, 0, 0, 7.0M, 10, 0, 0x10), R(10, 0, 30, 7.4M, 20), R(10, 5, 0, 9.0M, 30));
+                R(10, 0, 0, 7.0M, 10, 0, 0x10), R(10, 5, 0, 9.0M, 30), R(10, 0, 30, 7.4M, 20));
             object[][] b = { R(10, 10, 0, 6.6M, 80), R(10, 12, 0, 7.2M, 40, 1) };
             WriteBlock(dayFolder, Day.AddHours(10).AddMinutes(10), 0, b);
             WriteBlock(dayFolder, Day.AddHours(10).AddMinutes(10), 1, b);
-            WriteBlock(dayFolder, Day.AddHours(11), 0, R(11, 0, 0, 8.0M, 5), new object[] { Day.AddDays(1).AddSeconds(5), 3.0M, (short)400, (byte)0, (byte)0 });
+            WriteBlock(dayFolder, Day.AddHours(11), 0, R(11, 0, 0, 8.0M, 5), R(11, 0, 30, 8.0M, -1), new object[] { Day.AddDays(1).AddSeconds(5), 3.0M, (short)400, (byte)0, (byte)0 });
             File.WriteAllText(Path.Combine(dayFolder, "ErrLog.txt"), "error log, not xml");
 
             AlarmItem ph = new AlarmItem { Min = 60, Max = 86 };
@@ -91,9 +91,9 @@ namespace Online_RenveLin.Tests
                 AssertRow(enzan.DsPH_60.ALL[0], T(10, 0), 7.4M, 6.6M, T(10, 10), 9.0M, T(10, 5), 5);
                 AssertRow(enzan.DsDK_60.ALL[1], T(11, 0), 5M, 5M, T(11, 0), 5M, T(11, 0), 1);
 
-                // 1日：翌日の計測値とデータでないファイルは含まない（45.2 / 6 = 7.53）
+                // 1日：翌日の計測値とデータでないファイルは含まない（53.2 / 7 = 7.6）、濁度 -1 は件数に入れない
                 Assert.Equal(1, enzan.DsPH_DD.ALL.Count);
-                AssertRow(enzan.DsPH_DD.ALL[0], Day, 7.5M, 6.6M, T(10, 10), 9.0M, T(10, 5), 6);
+                AssertRow(enzan.DsPH_DD.ALL[0], Day, 7.6M, 6.6M, T(10, 10), 9.0M, T(10, 5), 7);
                 AssertRow(enzan.DsDK_DD.ALL[0], Day, 30.8M, 5M, T(11, 0), 80M, T(10, 10), 6);
             }
         }
@@ -108,7 +108,7 @@ namespace Online_RenveLin.Tests
 
                 // pH L：上限超えの 9.0 を除く
                 Assert.Equal(new object[] { 7.2M, 6.9M, 8.0M }, Col(enzan.DsPH_10.L, "Avg"));
-                Assert.Equal(new object[] { 2, 2, 1 }, Col(enzan.DsPH_10.L, "DataNum"));
+                Assert.Equal(new object[] { 2, 2, 2 }, Col(enzan.DsPH_10.L, "DataNum"));
                 // M：メンテナンス中の 7.2 を除く、LM：両方除く
                 Assert.Equal(new object[] { 7.8M, 6.6M, 8.0M }, Col(enzan.DsPH_10.M, "Avg"));
                 Assert.Equal(new object[] { 7.2M, 6.6M, 8.0M }, Col(enzan.DsPH_10.LM, "Avg"));
