@@ -1,6 +1,6 @@
 // Stand-in for the measuring instrument (a device: the pH / turbidity field unit). It builds the
 // 34-byte Type01 packets the program decodes (HeaderFormat, RenveLinFormat) and plays a field unit
-// against 127.0.0.1:50001. By hand, after `dotnet build stubs/Stubs.csproj`:
+// against 127.0.0.1:50001. By hand, while the program receives, after `dotnet build stubs/Stubs.csproj`:
 //   csharp -r:stubs/bin/Debug/net48/Stubs.dll -e 'Instrument.FieldUnit.Run(12345, 60);'
 using System;
 using System.Net.Sockets;

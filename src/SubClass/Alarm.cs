@@ -187,7 +187,7 @@ namespace Online_RenveLin.SubClass
                 {
                     this._color |= EnumColor.Y;
                 }
-                else if (iro == "緑・青")
+                else if (iro == "緑／青")
                 {
                     this._color |= EnumColor.G;
                     this._color |= EnumColor.B;
