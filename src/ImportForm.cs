@@ -366,19 +366,18 @@ namespace Online_RenveLin
             if (files.Length > 0)
             {
                 Array.Sort(files);
+                // 日ごとにクリアしてから、その日のファイルをすべて読み込ませる
+                dataset_RENVELIN.Clear();
                 foreach (string file in files)
                 {
-                    // 読込ごとにクリアしてから読み込ませる
-                    dataset_RENVELIN.Clear();
                     // バイナリファイルの読み込み
                     ReadFile(file);
-
-                    if (_nukeList.Count > 0)
-                    {
-                        MergeData();
-                    }
-                    TableDataSave();
                 }
+                if (_nukeList.Count > 0)
+                {
+                    MergeData();
+                }
+                TableDataSave();
             }
         }
 
@@ -677,7 +676,7 @@ namespace Online_RenveLin
         /// <param name="path"></param>
         private void KizonRead(string path)
         {
-            string[] files = Directory.GetFiles(path);
+            string[] files = Directory.GetFiles(path, "*.xml");
             if (0 < files.Length)
             {
                 foreach (string file in files)
