@@ -267,25 +267,25 @@ namespace Online_RenveLin.UserControls
             {
                 if (_enzanRangeOutOfLimit && _enzanRangeExceptMaintenance)
                 {
-                    str = string.Format("SokuteiTime = '{0} AND {1} <= PH AND PH <= '{2}' AND MNSTS = '0'",
+                    str = string.Format("SokuteiTime = '{0}' AND {1} <= PH AND PH <= '{2}' AND MNSTS = '0'",
                         _momentGraph.YPoints[ix].StTime,
                         ((decimal)_alarmItem.Min / 10),
                         ((decimal)_alarmItem.Max / 10));
                 }
                 else if (_enzanRangeExceptMaintenance)
                 {
-                    str = string.Format("SokuteiTime = '{0} AND MNSTS = '0'", _momentGraph.YPoints[ix].StTime);
+                    str = string.Format("SokuteiTime = '{0}' AND MNSTS = '0'", _momentGraph.YPoints[ix].StTime);
                 }
                 else if (_enzanRangeOutOfLimit)
                 {
-                    str = string.Format("SokuteiTime = '{0} AND {1} <= PH AND PH <= '{2}'",
+                    str = string.Format("SokuteiTime = '{0}' AND {1} <= PH AND PH <= '{2}'",
                         _momentGraph.YPoints[ix].StTime,
                         ((decimal)_alarmItem.Min / 10),
                         ((decimal)_alarmItem.Max / 10));
                 }
                 else
                 {
-                    str = string.Format("SokuteiTime = '{0}", _momentGraph.YPoints[ix].StTime);
+                    str = string.Format("SokuteiTime = '{0}'", _momentGraph.YPoints[ix].StTime);
                 }
             }
 
