@@ -87,12 +87,12 @@ namespace Online_RenveLin.Tests
         }
 
         /// <summary>
-        /// メール件数がcountになるまで（最長20秒）画面のメッセージを処理して待つ
+        /// doneになるまで（最長20秒）画面のメッセージを処理して待つ
         /// </summary>
-        public void WaitFor(int count)
+        public static void Pump(Func<bool> done)
         {
             DateTime limit = DateTime.Now.AddSeconds(20);
-            while (Mails.Count < count && DateTime.Now < limit)
+            while (!done() && DateTime.Now < limit)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
@@ -183,7 +183,6 @@ namespace Online_RenveLin.Tests
             Click(form, "btnAddMail_Click");
         }
 
-
         /// <summary>
         /// 受信時と同じ形で1日分のブロック（10分間、1分毎）を日フォルダへ保存する
         /// </summary>
@@ -217,7 +216,7 @@ namespace Online_RenveLin.Tests
         /// <summary>
         /// 自動送信ONの設定ファイル（画面の保存と同じ形）
         /// </summary>
-        private static void WriteAutoSetting(TempSite site, params string[] addresses)
+        private static void WriteAutoSetting(TempSite site, bool avgPH, bool avgDK, params string[] addresses)
         {
             using (AutoDataSet ds = new AutoDataSet())
             {
@@ -229,8 +228,8 @@ namespace Online_RenveLin.Tests
                 row.EnzanType = 1;
                 row.ExceptOutOfLimitFlag = false;
                 row.ExceptMaintenanceFlag = false;
-                row.AvgPHFlag = true;
-                row.AvgDKFlag = true;
+                row.AvgPHFlag = avgPH;
+                row.AvgDKFlag = avgDK;
                 row.Tokki = "自動特記";
                 ds.TAUTO.Rows.Add(row);
                 foreach (string address in addresses)
@@ -244,7 +243,7 @@ namespace Online_RenveLin.Tests
         }
 
         /// <summary>
-        /// MainFormを起動時と同じく表示し（設定ファイルの読込み）、その自動日報の前日分を今すぐ作らせる
+        /// MainFormを起動時と同じく表示して設定を読ませ、その自動日報に前日分を今すぐ作らせる
         /// </summary>
         private static AutoReport RunYesterday(MainForm main, DateTime yesterday)
         {
@@ -386,7 +385,7 @@ namespace Online_RenveLin.Tests
                 AddAddress(form, "a@example.com");
                 AddAddress(form, "b@example.com");
                 Click(form, "btnSendTest_Click");
-                smtp.WaitFor(1);
+                LocalSmtp.Pump(() => smtp.Mails.Count > 0);
 
                 Assert.Equal(new List<string> { "送信テストの確認" }, closer.Captions);
                 Assert.Equal(1, smtp.Mails.Count);
@@ -401,8 +400,11 @@ namespace Online_RenveLin.Tests
 
         #region 自動日報
 
-        [Fact]
-        public void AutoReport_ExportsYesterdaysReportAndMailsItToEachRecipient()
+        [Theory]
+        [InlineData(true, true, "濁度・ｐＨ測定結果報告書［日報］", "ReportDayly.rpt")]
+        [InlineData(false, true, "濁度測定結果報告書［日報］", "ReportDaylyDK.rpt")]
+        [InlineData(true, false, "ｐＨ測定結果報告書［日報］", "ReportDaylyPH.rpt")]
+        public void AutoReport_ExportsYesterdaysReportAndMailsItToEachRecipient(bool avgPH, bool avgDK, string title, string rpt)
         {
             using (TempSite site = new TempSite())
             using (LocalSmtp smtp = new LocalSmtp())
@@ -410,27 +412,50 @@ namespace Online_RenveLin.Tests
             {
                 DateTime yesterday = DateTime.Today.AddDays(-1);
                 WriteSmtp(smtp.Port);
-                WriteAutoSetting(site, "a@example.com", "b@example.com");
+                WriteAutoSetting(site, avgPH, avgDK, "a@example.com", "b@example.com");
                 WriteDay(site, yesterday);
                 AutoReport report = RunYesterday(main, yesterday);
-                smtp.WaitFor(1);
+                LocalSmtp.Pump(() => smtp.Mails.Count > 0);
 
                 string pdf = Path.Combine(site.SerialPath, yesterday.ToString("yyyyMMdd") + ".pdf");
-                Assert.True(File.Exists(pdf));
                 string text = File.ReadAllText(pdf);
-                Assert.Contains("自動特記", text);
+                Assert.StartsWith("Report: " + rpt, text);
+                Assert.Contains("txtTokki = 自動特記", text);
+                // 日フォルダのデータ（09:00～09:09）の時間値
+                if (avgPH) Assert.Contains("\t7.5\t7.0\t", text);
+                if (avgDK) Assert.Contains("\t14.5\t10\t", text);
                 Assert.Equal(1, smtp.Mails.Count);
                 LocalSmtp.Mail mail = smtp.Mails[0];
                 Assert.Equal(new List<string> { "a@example.com", "b@example.com" }, mail.To);
                 string charset;
-                Assert.Equal("濁度・ｐＨ測定結果報告書［日報］ 現場A", LocalSmtp.DecodeHeader(mail, "Subject", out charset));
+                Assert.Equal(title + " 現場A", LocalSmtp.DecodeHeader(mail, "Subject", out charset));
                 // 添付（base64）は出力したファイルそのもの
-                Match part = Regex.Match(mail.Data, "name=\"?" + yesterday.ToString("yyyyMMdd") + "\\.pdf\"?[^\r]*\r\n(?:[^\r]+\r\n)*\r\n([A-Za-z0-9+/=\r\n]+)");
+                Match part = Regex.Match(mail.Data, "filename=\"?" + yesterday.ToString("yyyyMMdd") + "\\.pdf\"?\r\n\r\n([A-Za-z0-9+/=\r\n]+)");
                 Assert.True(part.Success);
                 Assert.Equal(File.ReadAllBytes(pdf), Convert.FromBase64String(part.Groups[1].Value.Replace("\r\n", "")));
                 // 送信できたので次の対象日は今日
                 Assert.Equal(DateTime.Today, Get(report, "_now"));
-                main.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoReport_MailFailure_KeepsTheDayForTheNextTick()
+        {
+            using (TempSite site = new TempSite())
+            using (MainForm main = new MainForm())
+            {
+                DateTime yesterday = DateTime.Today.AddDays(-1);
+                int closedPort;
+                using (LocalSmtp smtp = new LocalSmtp()) closedPort = smtp.Port;
+                WriteSmtp(closedPort);
+                WriteAutoSetting(site, true, true, "a@example.com");
+                WriteDay(site, yesterday);
+                string pdf = Path.Combine(site.SerialPath, yesterday.ToString("yyyyMMdd") + ".pdf");
+                AutoReport report = RunYesterday(main, yesterday);
+                LocalSmtp.Pump(() => File.Exists(pdf));
+
+                Assert.True(File.Exists(pdf));
+                Assert.Equal(yesterday, Get(report, "_now"));
             }
         }
 
