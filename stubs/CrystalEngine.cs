@@ -33,18 +33,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>Binds a DataSet or DataTable; rows added later are included when rendering.</summary>
         public void SetDataSource(object dataSource)
         {
-            if (dataSource == null) throw new ArgumentNullException(nameof(dataSource));
-            if (!(dataSource is DataSet) && !(dataSource is DataTable))
-                throw new ArgumentException("A DataSet or DataTable is required.", nameof(dataSource));
             _dataSource = dataSource;
         }
 
         /// <summary>Writes the rendered report (UTF-8 plain text, whatever the format) to fileName.</summary>
         public void ExportToDisk(ExportFormatType formatType, string fileName)
         {
-            if (formatType == ExportFormatType.NoFormat)
-                throw new ArgumentException("No export format given.", nameof(formatType));
-            if (string.IsNullOrEmpty(fileName)) throw new ArgumentNullException(nameof(fileName));
             File.WriteAllText(fileName, RenderText(formatType.ToString()), Encoding.UTF8);
         }
 
@@ -140,7 +134,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get
             {
-                if (name == null) throw new ArgumentNullException(nameof(name));
                 ReportObject found = Items.Find(o => o.Name == name);
                 if (found == null)
                 {
@@ -195,7 +188,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get
             {
-                if (index < 0) throw new ArgumentOutOfRangeException(nameof(index));
                 while (_items.Count <= index) _items.Add(new Section());
                 return _items[index];
             }

@@ -5,7 +5,6 @@ namespace CrystalDecisions.Shared
     /// <summary>出力形式。このスタンドインはどの形式でもプレーンテキストを書き出す。</summary>
     public enum ExportFormatType
     {
-        NoFormat,
         PortableDocFormat
     }
 

@@ -38,8 +38,6 @@ namespace CrystalDecisions.Windows.Forms
             get { return _reportSource; }
             set
             {
-                if (value != null && !(value is ReportDocument))
-                    throw new ArgumentException("A ReportDocument is required.", nameof(value));
                 _reportSource = value;
                 ShowReport();
             }

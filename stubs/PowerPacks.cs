@@ -22,6 +22,7 @@ namespace Microsoft.VisualBasic.PowerPacks
         #region Fields
         private Color _borderColor = SystemColors.WindowText;
         private int _borderWidth = 1;
+        internal ShapeContainer _container;
         #endregion
 
         #region Properties
@@ -31,49 +32,19 @@ namespace Microsoft.VisualBasic.PowerPacks
         /// <summary>Whether the shape takes part in user interaction (no effect on drawing).</summary>
         public bool Enabled { get; set; } = true;
 
-        /// <summary>The container drawing this shape; set when it is added to its Shapes.</summary>
-        public ShapeContainer Parent
-        {
-            get { return _parent; }
-            set
-            {
-                if (_parent == value) return;
-                _parent?.Shapes.Remove(this);
-                value?.Shapes.Add(this);
-            }
-        }
-        private ShapeContainer _parent;
-
         /// <summary>Outline colour.</summary>
         public Color BorderColor { get { return _borderColor; } set { _borderColor = value; Changed(); } }
 
         /// <summary>Outline width in pixels.</summary>
-        public int BorderWidth
-        {
-            get { return _borderWidth; }
-            set
-            {
-                if (value < 1) throw new ArgumentOutOfRangeException(nameof(value));
-                _borderWidth = value;
-                Changed();
-            }
-        }
+        public int BorderWidth { get { return _borderWidth; } set { _borderWidth = value; Changed(); } }
         #endregion
 
         #region Drawing
         /// <summary>Tells the container to redraw and re-clip.</summary>
         private protected void Changed()
         {
-            _parent?.ShapesChanged();
+            _container?.ShapesChanged();
         }
-
-        internal void SetParentOnly(ShapeContainer parent)
-        {
-            _parent = parent;
-        }
-
-        /// <summary>Outline path, in container coordinates.</summary>
-        internal abstract GraphicsPath CreatePath(float inflate);
 
         /// <summary>Area the shape covers on screen (outline included).</summary>
         internal abstract Region CreateRegion();
@@ -108,32 +79,23 @@ namespace Microsoft.VisualBasic.PowerPacks
         public BackStyle BackStyle { get { return _backStyle; } set { _backStyle = value; Changed(); } }
 
         /// <summary>Corner radius in pixels (0 = square corners).</summary>
-        public int CornerRadius
-        {
-            get { return _cornerRadius; }
-            set
-            {
-                if (value < 0) throw new ArgumentOutOfRangeException(nameof(value));
-                _cornerRadius = value;
-                Changed();
-            }
-        }
+        public int CornerRadius { get { return _cornerRadius; } set { _cornerRadius = value; Changed(); } }
         #endregion
 
         #region Drawing
-        internal override GraphicsPath CreatePath(float inflate)
+        /// <summary>Outline path grown (or shrunk) by inflate pixels.</summary>
+        private GraphicsPath CreatePath(float inflate)
         {
             var path = new GraphicsPath();
             float x = _location.X - inflate, y = _location.Y - inflate;
             float w = _size.Width + 2 * inflate, h = _size.Height + 2 * inflate;
             if (w <= 0 || h <= 0) return path;
-            float r = Math.Min(Math.Max(_cornerRadius + inflate, 0), Math.Min(w, h) / 2);
-            if (r <= 0)
+            float d = 2 * Math.Min(Math.Max(_cornerRadius + inflate, 0), Math.Min(w, h) / 2);
+            if (d <= 0)
             {
                 path.AddRectangle(new RectangleF(x, y, w, h));
                 return path;
             }
-            float d = 2 * r;
             path.AddArc(x, y, d, d, 180, 90);
             path.AddArc(x + w - d, y, d, d, 270, 90);
             path.AddArc(x + w - d, y + h - d, d, d, 0, 90);
@@ -164,6 +126,7 @@ namespace Microsoft.VisualBasic.PowerPacks
         internal override void Paint(Graphics g)
         {
             using (var path = CreatePath(0))
+            using (var pen = new Pen(BorderColor, BorderWidth))
             {
                 if (_backStyle == BackStyle.Opaque)
                 {
@@ -172,10 +135,7 @@ namespace Microsoft.VisualBasic.PowerPacks
                         g.FillPath(brush, path);
                     }
                 }
-                using (var pen = new Pen(BorderColor, BorderWidth))
-                {
-                    g.DrawPath(pen, path);
-                }
+                g.DrawPath(pen, path);
             }
         }
         #endregion
@@ -184,20 +144,16 @@ namespace Microsoft.VisualBasic.PowerPacks
     /// <summary>The shapes of a container; index 0 is drawn on top.</summary>
     public class ShapeCollection : Collection<Shape>
     {
-        #region Fields
         private readonly ShapeContainer _owner;
-        #endregion
 
         internal ShapeCollection(ShapeContainer owner)
         {
             _owner = owner;
         }
 
-        #region Methods
         /// <summary>Adds the shapes in order.</summary>
         public void AddRange(Shape[] shapes)
         {
-            if (shapes == null) throw new ArgumentNullException(nameof(shapes));
             foreach (Shape shape in shapes)
             {
                 Add(shape);
@@ -206,37 +162,10 @@ namespace Microsoft.VisualBasic.PowerPacks
 
         protected override void InsertItem(int index, Shape item)
         {
-            if (item == null) throw new ArgumentNullException(nameof(item));
-            if (item.Parent != null && item.Parent != _owner) item.Parent.Shapes.Remove(item);
-            if (Contains(item)) return;
             base.InsertItem(index, item);
-            item.SetParentOnly(_owner);
+            item._container = _owner;
             _owner.ShapesChanged();
         }
-
-        protected override void SetItem(int index, Shape item)
-        {
-            RemoveItem(index);
-            InsertItem(index, item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].SetParentOnly(null);
-            base.RemoveItem(index);
-            _owner.ShapesChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Shape shape in this)
-            {
-                shape.SetParentOnly(null);
-            }
-            base.ClearItems();
-            _owner.ShapesChanged();
-        }
-        #endregion
     }
 
     /// <summary>
@@ -246,56 +175,37 @@ namespace Microsoft.VisualBasic.PowerPacks
     /// </summary>
     public class ShapeContainer : Control
     {
-        #region Fields
         private readonly ShapeCollection _shapes;
-        private Control _host;
-        #endregion
 
-        #region Constructor
         public ShapeContainer()
         {
             _shapes = new ShapeCollection(this);
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             Dock = DockStyle.Fill;
-            UpdateRegion();
+            ShapesChanged();
         }
-        #endregion
 
-        #region Properties
         /// <summary>Shapes drawn by this container.</summary>
         public ShapeCollection Shapes
         {
             get { return _shapes; }
         }
-        #endregion
 
         #region Z-order
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
-            if (_host != null) _host.ControlAdded -= Host_ControlAdded;
-            _host = Parent;
-            if (_host == null) return;
-            _host.ControlAdded += Host_ControlAdded;
+            if (Parent == null) return;
+            // Controls added to the parent later go in front of the shapes.
+            Parent.ControlAdded += (s, ce) => { if (ce.Control != this) SendToBack(); };
             SendToBack();
-        }
-
-        /// <summary>Controls added to the parent later go in front of the shapes.</summary>
-        private void Host_ControlAdded(object sender, ControlEventArgs e)
-        {
-            if (e.Control != this) SendToBack();
         }
         #endregion
 
         #region Drawing
+        /// <summary>Re-clips to the shapes and redraws.</summary>
         internal void ShapesChanged()
-        {
-            UpdateRegion();
-            Invalidate();
-        }
-
-        private void UpdateRegion()
         {
             var region = new Region(Rectangle.Empty);
             foreach (Shape shape in _shapes)
@@ -308,6 +218,7 @@ namespace Microsoft.VisualBasic.PowerPacks
             Region old = Region;
             Region = region;
             old?.Dispose();
+            Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -5,15 +5,8 @@ namespace WIBUKEYLib
     /// <summary>USBライセンスキーへのアクセス。キーは存在しないため、確認は常に失敗する。</summary>
     public class Wibukey
     {
-        #region Error codes
-        private const int ErrInvalidParameter = 2;
-        private const int ErrNotAccessed = 9;
+        /// <summary>Error code: no key matching the firm and user codes is attached.</summary>
         private const int ErrNoKey = 17;
-        #endregion
-
-        #region Fields
-        private bool _accessed;
-        #endregion
 
         #region Properties
         /// <summary>Firm code of the key to look for.</summary>
@@ -33,30 +26,15 @@ namespace WIBUKEYLib
         #endregion
 
         #region Methods
-        /// <summary>
-        /// Looks for a key matching FirmCode/UserCode in the subsystems in UsedSubsystems.
-        /// Invalid settings give a parameter error; otherwise no key is found.
-        /// </summary>
+        /// <summary>Looks for the key: nothing is attached in this build, so none is found.</summary>
         public void CheckBox()
         {
-            _accessed = true;
-            if (FirmCode <= 0 || UserCode < 0 || AlgorithmVersion <= 0 || UsedSubsystems == 0)
-            {
-                LastErrorCode = ErrInvalidParameter;
-                return;
-            }
-            // Nothing is attached in this build: every subsystem reports no matching key.
             LastErrorCode = ErrNoKey;
         }
 
-        /// <summary>Releases the connection opened by CheckBox (an error if none is open).</summary>
+        /// <summary>Releases the connection opened by CheckBox.</summary>
         public void UnAccess()
         {
-            if (!_accessed)
-            {
-                LastErrorCode = ErrNotAccessed;
-            }
-            _accessed = false;
         }
         #endregion
     }

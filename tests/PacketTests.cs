@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Instrument;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
@@ -11,24 +12,6 @@ namespace Online_RenveLin.Tests
     /// </summary>
     public class PacketTests
     {
-        /// <summary>Type01の34バイトパケット（日時、シリアル、チェックサム入り）を組み立てる</summary>
-        private static byte[] Packet(byte command, DateTime t, int serial, Action<byte[]> fill = null)
-        {
-            byte[] buf = new byte[34];
-            buf[0] = 0x01;
-            buf[1] = command;
-            if (fill != null) fill(buf);
-            int date = t.Day | (t.Month << 5) | ((t.Year - 2000) << 9);
-            uint time = (uint)((t.Millisecond / 100) << 11 | t.Second << 15 | t.Minute << 21 | t.Hour << 27);
-            buf[22] = (byte)date; buf[23] = (byte)(date >> 8);
-            for (int i = 0; i < 4; i++) buf[24 + i] = (byte)(time >> (8 * i));
-            buf[28] = (byte)serial; buf[29] = (byte)(serial >> 8);
-            byte sum = 0;
-            for (int i = 0; i < 31; i++) sum ^= buf[i];
-            buf[31] = sum;
-            return buf;
-        }
-
         private static HeaderFormat Received(byte[] packet)
         {
             HeaderFormat hf = new HeaderFormat(EnumPacketDataType.Type01);
@@ -40,7 +23,7 @@ namespace Online_RenveLin.Tests
         public void HeaderFormat_DecodesTypeLengthChecksumDateAndSerial()
         {
             DateTime t = new DateTime(2026, 12, 31, 23, 59, 58, 700);
-            HeaderFormat hf = Received(Packet(0x01, t, 12345));
+            HeaderFormat hf = Received(Packet.Header(12345, 8.6m, 5.8m, 25, 0, t));
 
             Assert.True(hf.IsValidPacketDataType(34));
             Assert.False(hf.IsValidPacketDataType(33));
@@ -49,9 +32,11 @@ namespace Online_RenveLin.Tests
             Assert.True(hf.CheckSum());
             Assert.Equal(t, hf.GetDateTime());
             Assert.Equal("12345", hf.GetSerial());
-            Assert.Equal("00042", Received(Packet(0x21, t, 42)).GetSerial());
-            Assert.True(Received(Packet(0x21, t, 42)).IsData());
-            Assert.True(Received(Packet(0xE1, t, 42)).IsError());
+            HeaderFormat data = Received(Packet.Data(42, 7.0m, 10, 0, 0, 0, t));
+            Assert.Equal("00042", data.GetSerial());
+            Assert.True(data.IsData());
+            data.Buffer[1] = 0xE1;
+            Assert.True(data.IsError());
 
             hf.Buffer[5] ^= 0x10;
             Assert.False(hf.CheckSum());
@@ -68,21 +53,12 @@ namespace Online_RenveLin.Tests
                 AlarmItem dk = new AlarmItem { Flag = true };
                 RenveLin block = new RenveLin(true, dk, ph);
                 DateTime start = new DateTime(2026, 12, 1, 10, 0, 0);
-                byte[] header = Packet(0x01, start, 12345, b =>
-                {
-                    b[4] = 86; b[8] = 58; b[11] = 1; b[12] = 30;
-                });
+                byte[] header = Packet.Header(12345, 8.6m, 5.8m, 30, 1, start);
                 InfoFromHeader info = block.InitializeTable(start, "H1", "12345", header);
                 ph.Max = 86; ph.Min = 58; dk.Max = 30;
 
-                RENVELINDataSet.TDPHRow ok = block.AddData(start.AddSeconds(1), "H1", Packet(0x21, start, 12345, b =>
-                {
-                    b[3] = 0x1F; b[4] = 72; b[12] = 12; b[15] = 0x01;
-                }));
-                RENVELINDataSet.TDPHRow high = block.AddData(start.AddSeconds(2), null, Packet(0x21, start, 12345, b =>
-                {
-                    b[4] = 0x84; b[5] = 0x03; b[12] = 31;
-                }));
+                RENVELINDataSet.TDPHRow ok = block.AddData(start.AddSeconds(1), "H1", Packet.Data(12345, 7.2m, 12, 0x1F, 0, 0x01, start));
+                RENVELINDataSet.TDPHRow high = block.AddData(start.AddSeconds(2), null, Packet.Data(12345, 90.0m, 31, 0, 0, 0, start));
 
                 Assert.Equal(7.2m, ok.PH);
                 Assert.Equal(0x10, ok.PHSTS);
