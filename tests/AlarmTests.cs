@@ -9,6 +9,7 @@ using Instrument;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -25,13 +26,13 @@ namespace Online_RenveLin.Tests
         public TowerPort()
         {
             _socat = Process.Start(new ProcessStartInfo("socat", "-u pty,raw,echo=0,link=" + Name + " CREATE:" + _file) { UseShellExecute = false });
-            Reception.Pump(() => File.Exists(Name) && File.Exists(_file));
+            Pump(() => File.Exists(Name) && File.Exists(_file));
         }
 
         /// <summary>n バイト届くまで待ち、届いたバイトを返す</summary>
         public byte[] Read(int n)
         {
-            Reception.Pump(() => new FileInfo(_file).Length >= n);
+            Pump(() => new FileInfo(_file).Length >= n);
             return File.ReadAllBytes(_file);
         }
 
@@ -93,24 +94,24 @@ namespace Online_RenveLin.Tests
             {
                 TowerPort.AllowModemIoctls();
                 frm.Show();
-                ComboBox ports = Reception.Get<ComboBox>(frm, "comboBox_PatlitePortNum");
-                Assert.True(Reception.Pump(() => ports.Items.Count > 0));
+                ComboBox ports = Field<ComboBox>(frm, "comboBox_PatlitePortNum");
+                Assert.True(Pump(() => ports.Items.Count > 0));
                 ports.SelectedItem = TowerPort.Name;
-                Reception.Get<CheckBox>(frm, "checkBox_PatliteR").Checked = false;
-                Reception.Get<CheckBox>(frm, "checkBox_PatliteY").Checked = true;
-                Reception.Get<CheckBox>(frm, "checkBox_PatliteGB").Checked = true;
-                Reception.Call(frm, "btnPatTest_Click", null, EventArgs.Empty);
+                Field<CheckBox>(frm, "checkBox_PatliteR").Checked = false;
+                Field<CheckBox>(frm, "checkBox_PatliteY").Checked = true;
+                Field<CheckBox>(frm, "checkBox_PatliteGB").Checked = true;
+                Call(frm, "btnPatTest_Click", null, EventArgs.Empty);
                 Assert.StartsWith("指定の色が点灯", closer.Messages.Single());
                 Assert.Equal(new byte[] { 2 + 12, 0 }, port.Read(2));
 
-                Reception.Get<CheckBox>(frm, "checkBox_AlarmFlagPH").Checked = true;
-                Reception.Get<TextBox>(frm, "textBox_KiseiMaxPH").Text = "8.0";
-                Reception.Get<TextBox>(frm, "textBox_KiseiMinPH").Text = "6.5";
-                Reception.Get<ComboBox>(frm, "comboBox_IroPH").SelectedItem = "緑／青";
-                Reception.Get<TextBox>(frm, "textBox_PatliteTime").Text = "3";
-                Reception.Get<CheckBox>(frm, "checkBox_PatliteWaveKitei").Checked = false;
-                Reception.Get<TextBox>(frm, "textBox_PatliteWave").Text = "/tmp/alarm.wav";
-                Reception.Call(frm, "btnOk_Click", null, EventArgs.Empty);
+                Field<CheckBox>(frm, "checkBox_AlarmFlagPH").Checked = true;
+                Field<TextBox>(frm, "textBox_KiseiMaxPH").Text = "8.0";
+                Field<TextBox>(frm, "textBox_KiseiMinPH").Text = "6.5";
+                Field<ComboBox>(frm, "comboBox_IroPH").SelectedItem = "緑／青";
+                Field<TextBox>(frm, "textBox_PatliteTime").Text = "3";
+                Field<CheckBox>(frm, "checkBox_PatliteWaveKitei").Checked = false;
+                Field<TextBox>(frm, "textBox_PatliteWave").Text = "/tmp/alarm.wav";
+                Call(frm, "btnOk_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
 
                 AlarmDataSet ds = new AlarmDataSet();
@@ -140,9 +141,9 @@ namespace Online_RenveLin.Tests
                 {
                     Assert.Equal(0x06, unit.SendHeader(Packet.Header(12345, 8.5m, 6.0m, 50, 0, t))[2]);
                     unit.Send(Packet.Data(12345, 8.7m, 12, 0, 0, 0, t));
-                    Assert.True(Reception.Pump(() => r.Text("label_ValuePH") == "8.7"));
-                    Assert.Equal(Color.Red, Reception.Get<Label>(r.Form, "label_ValuePH").BackColor);
-                    Assert.Equal(Color.Black, Reception.Get<Label>(r.Form, "label_ValueDK").BackColor);
+                    Assert.True(Pump(() => r.Text("label_ValuePH") == "8.7"));
+                    Assert.Equal(Color.Red, Field<Label>(r.Form, "label_ValuePH").BackColor);
+                    Assert.Equal(Color.Black, Field<Label>(r.Form, "label_ValueDK").BackColor);
                     // 点灯（緑＋青 = 12）、1秒後に消灯（0）
                     Assert.Equal(new byte[] { 12, 0 }, port.Read(2));
                     r.Stop();

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -87,19 +88,6 @@ namespace Online_RenveLin.Tests
         }
 
         /// <summary>
-        /// doneになるまで（最長20秒）画面のメッセージを処理して待つ
-        /// </summary>
-        public static void Pump(Func<bool> done)
-        {
-            DateTime limit = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < limit)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>
         /// ヘッダ値のエンコード語（=?charset?B?...?=）の文字セットと復号した文字列
         /// </summary>
         public static string DecodeHeader(Mail mail, string name, out string charset)
@@ -128,34 +116,6 @@ namespace Online_RenveLin.Tests
     {
         #region 補助
 
-        private static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
-        private static void Click(Form form, string handler)
-        {
-            Call(form, handler, form, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// 画面を表示してShownイベントまで処理する
-        /// </summary>
-        private static void ShowForm(Form form)
-        {
-            form.Show();
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         /// <summary>
         /// オプション画面と同じ形でSmtp.xmlを書く
         /// </summary>
@@ -179,7 +139,7 @@ namespace Online_RenveLin.Tests
         /// </summary>
         private static void AddAddress(AutoForm form, string address)
         {
-            ((TextBox)Get(form, "textBox_ToMailAddress")).Text = address;
+            (Field<TextBox>(form, "textBox_ToMailAddress")).Text = address;
             Click(form, "btnAddMail_Click");
         }
 
@@ -249,7 +209,7 @@ namespace Online_RenveLin.Tests
         {
             ConfigClass.OpStartFlag = false;
             ShowForm(main);
-            AutoReport report = (AutoReport)Get(main, "_autoReport");
+            AutoReport report = Field<AutoReport>(main, "_autoReport");
             typeof(AutoReport).GetField("_now", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(report, yesterday);
             report.debug();
             return report;
@@ -267,23 +227,23 @@ namespace Online_RenveLin.Tests
                 using (AutoForm form = new AutoForm())
                 {
                     ShowForm(form);
-                    ((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked = true;
+                    (Field<CheckBox>(form, "checkBox_AutoMailFlag")).Checked = true;
                     AddAddress(form, "a@example.com");
                     AddAddress(form, "b@example.com");
                     // 開始時刻を選ぶと終了時刻の一覧が開始より後の時刻に作り直される
-                    ComboBox start = (ComboBox)Get(form, "comboBox_StartTime");
-                    ComboBox end = (ComboBox)Get(form, "comboBox_EndTime");
+                    ComboBox start = Field<ComboBox>(form, "comboBox_StartTime");
+                    ComboBox end = Field<ComboBox>(form, "comboBox_EndTime");
                     start.SelectedIndex = 9;
                     Assert.Equal(15, end.Items.Count);
                     Assert.Equal("10:00", end.Items[0]);
                     Assert.Equal("24:00", end.SelectedItem);
                     end.SelectedIndex = 5;
-                    ((CheckBox)Get(form, "checkBox_PrintDate")).Checked = false;
-                    ((RadioButton)Get(form, "radioButton_Graph10Min")).Checked = true;
-                    ((CheckBox)Get(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked = true;
-                    ((CheckBox)Get(form, "checkBox_EnzanRangeExceptMaintenance")).Checked = true;
-                    ((CheckBox)Get(form, "checkBox_AvgDK")).Checked = false;
-                    ((TextBox)Get(form, "textBox_Tokki")).Text = "特記事項";
+                    (Field<CheckBox>(form, "checkBox_PrintDate")).Checked = false;
+                    (Field<RadioButton>(form, "radioButton_Graph10Min")).Checked = true;
+                    (Field<CheckBox>(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked = true;
+                    (Field<CheckBox>(form, "checkBox_EnzanRangeExceptMaintenance")).Checked = true;
+                    (Field<CheckBox>(form, "checkBox_AvgDK")).Checked = false;
+                    (Field<TextBox>(form, "textBox_Tokki")).Text = "特記事項";
                     Click(form, "btnOk_Click");
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
@@ -300,17 +260,17 @@ namespace Online_RenveLin.Tests
                 using (AutoForm form = new AutoForm())
                 {
                     ShowForm(form);
-                    Assert.True(((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked);
-                    Assert.False(((CheckBox)Get(form, "checkBox_PrintDate")).Checked);
-                    Assert.True(((RadioButton)Get(form, "radioButton_Graph10Min")).Checked);
-                    Assert.False(((RadioButton)Get(form, "radioButton_Graph01Min")).Checked);
-                    Assert.True(((CheckBox)Get(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked);
-                    Assert.True(((CheckBox)Get(form, "checkBox_EnzanRangeExceptMaintenance")).Checked);
-                    Assert.True(((CheckBox)Get(form, "checkBox_AvgPH")).Checked);
-                    Assert.False(((CheckBox)Get(form, "checkBox_AvgDK")).Checked);
-                    Assert.Equal("特記事項", ((TextBox)Get(form, "textBox_Tokki")).Text);
+                    Assert.True((Field<CheckBox>(form, "checkBox_AutoMailFlag")).Checked);
+                    Assert.False((Field<CheckBox>(form, "checkBox_PrintDate")).Checked);
+                    Assert.True((Field<RadioButton>(form, "radioButton_Graph10Min")).Checked);
+                    Assert.False((Field<RadioButton>(form, "radioButton_Graph01Min")).Checked);
+                    Assert.True((Field<CheckBox>(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked);
+                    Assert.True((Field<CheckBox>(form, "checkBox_EnzanRangeExceptMaintenance")).Checked);
+                    Assert.True((Field<CheckBox>(form, "checkBox_AvgPH")).Checked);
+                    Assert.False((Field<CheckBox>(form, "checkBox_AvgDK")).Checked);
+                    Assert.Equal("特記事項", (Field<TextBox>(form, "textBox_Tokki")).Text);
                     // 読み直しても送信先は重複しない
-                    AutoDataSet ds = (AutoDataSet)Get(form, "dataset_Auto");
+                    AutoDataSet ds = Field<AutoDataSet>(form, "dataset_Auto");
                     Assert.Equal(2, ds.TMAIL.Rows.Count);
                     Assert.Equal("b@example.com", ds.TMAIL[1].AutoAddress);
                 }
@@ -334,8 +294,8 @@ namespace Online_RenveLin.Tests
                 using (AutoForm form = new AutoForm())
                 {
                     ShowForm(form);
-                    Assert.False(((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked);
-                    Assert.Equal(1, ((AutoDataSet)Get(form, "dataset_Auto")).TMAIL.Rows.Count);
+                    Assert.False((Field<CheckBox>(form, "checkBox_AutoMailFlag")).Checked);
+                    Assert.Equal(1, (Field<AutoDataSet>(form, "dataset_Auto")).TMAIL.Rows.Count);
                 }
                 AutoReport report = new AutoReport(null, new ColorItem(), new AlarmItem(), new AlarmItem());
                 report.LoadFromFile();
@@ -354,12 +314,12 @@ namespace Online_RenveLin.Tests
             using (ModalCloser closer = new ModalCloser())
             {
                 ShowForm(form);
-                ((CheckBox)Get(form, "checkBox_AutoMailFlag")).Checked = true;
+                (Field<CheckBox>(form, "checkBox_AutoMailFlag")).Checked = true;
                 Click(form, "btnOk_Click");
 
                 AddAddress(form, "a@example.com");
-                ((CheckBox)Get(form, "checkBox_AvgPH")).Checked = false;
-                ((CheckBox)Get(form, "checkBox_AvgDK")).Checked = false;
+                (Field<CheckBox>(form, "checkBox_AvgPH")).Checked = false;
+                (Field<CheckBox>(form, "checkBox_AvgDK")).Checked = false;
                 Click(form, "btnOk_Click");
 
                 Assert.Equal(2, closer.Messages.Count);
@@ -385,7 +345,7 @@ namespace Online_RenveLin.Tests
                 AddAddress(form, "a@example.com");
                 AddAddress(form, "b@example.com");
                 Click(form, "btnSendTest_Click");
-                LocalSmtp.Pump(() => smtp.Mails.Count > 0);
+                Pump(() => smtp.Mails.Count > 0, 20000);
 
                 Assert.Equal(new List<string> { "送信テストの確認" }, closer.Captions);
                 Assert.Equal(1, smtp.Mails.Count);
@@ -415,7 +375,7 @@ namespace Online_RenveLin.Tests
                 WriteAutoSetting(site, avgPH, avgDK, "a@example.com", "b@example.com");
                 WriteDay(site, yesterday);
                 AutoReport report = RunYesterday(main, yesterday);
-                LocalSmtp.Pump(() => smtp.Mails.Count > 0);
+                Pump(() => smtp.Mails.Count > 0, 20000);
 
                 string pdf = Path.Combine(site.SerialPath, yesterday.ToString("yyyyMMdd") + ".pdf");
                 string text = File.ReadAllText(pdf);
@@ -434,7 +394,7 @@ namespace Online_RenveLin.Tests
                 Assert.True(part.Success);
                 Assert.Equal(File.ReadAllBytes(pdf), Convert.FromBase64String(part.Groups[1].Value.Replace("\r\n", "")));
                 // 送信できたので次の対象日は今日
-                Assert.Equal(DateTime.Today, Get(report, "_now"));
+                Assert.Equal(DateTime.Today, Field<DateTime>(report, "_now"));
             }
         }
 
@@ -452,10 +412,10 @@ namespace Online_RenveLin.Tests
                 WriteDay(site, yesterday);
                 string pdf = Path.Combine(site.SerialPath, yesterday.ToString("yyyyMMdd") + ".pdf");
                 AutoReport report = RunYesterday(main, yesterday);
-                LocalSmtp.Pump(() => File.Exists(pdf));
+                Pump(() => File.Exists(pdf), 20000);
 
                 Assert.True(File.Exists(pdf));
-                Assert.Equal(yesterday, Get(report, "_now"));
+                Assert.Equal(yesterday, Field<DateTime>(report, "_now"));
             }
         }
 

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -35,19 +35,13 @@ namespace Online_RenveLin.Tests
         private static CheckedListBox DeleteFirstTwo(DataDelForm frm)
         {
             frm.Show();
-            Invoke(frm, "DataDelForm_Shown");
+            Click(frm, "DataDelForm_Shown");
             CheckedListBox list = (CheckedListBox)frm.Controls["checkedListBox_Days"];
             Assert.Equal(Days, list.Items.Cast<string>());
             list.SetItemChecked(0, true);
             list.SetItemChecked(1, true);
-            Invoke(frm, "btnDelete_Click");
+            Click(frm, "btnDelete_Click");
             return list;
-        }
-
-        private static void Invoke(Form frm, string handler)
-        {
-            typeof(DataDelForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(frm, new object[] { frm, EventArgs.Empty });
         }
 
         private static void AssertSettingsKept(TempSite site)
@@ -99,7 +93,7 @@ namespace Online_RenveLin.Tests
             using (new TempSite(createFolders: false))
             using (DataDelForm frm = new DataDelForm())
             {
-                Invoke(frm, "DataDelForm_Shown");
+                Click(frm, "DataDelForm_Shown");
                 Assert.Empty(((CheckedListBox)frm.Controls["checkedListBox_Days"]).Items);
             }
         }

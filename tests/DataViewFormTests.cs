@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -45,16 +46,6 @@ namespace Online_RenveLin.Tests
                 ds.TDPH.Rows.Add(row);
             }
             ds.WriteXml(Path.Combine(dayFolder, start.ToString("yyyyMMddHHmm") + "_" + start.AddMinutes(10).ToString("yyyyMMddHHmmss") + ".xml"));
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         /// <summary>

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Instrument;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -60,18 +60,12 @@ namespace Online_RenveLin.Tests
             using (ModalCloser closer = new ModalCloser())
             {
                 frm.Show();
-                Invoke(frm, "InportForm_Shown");
+                Click(frm, "InportForm_Shown");
                 frm.Controls["textBox_FolderPath"].Text = card;
                 ((RadioButton)frm.Controls[fillMissing ? "radioButton_ImportType1" : "radioButton_ImportType2"]).Checked = true;
-                Invoke(frm, "btnInportStart_Click");
+                Click(frm, "btnInportStart_Click");
                 return closer.Messages;
             }
-        }
-
-        private static void Invoke(Form frm, string handler)
-        {
-            typeof(ImportForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(frm, new object[] { frm, EventArgs.Empty });
         }
 
         /// <summary>
@@ -195,10 +189,10 @@ namespace Online_RenveLin.Tests
             using (ModalCloser closer = new ModalCloser())
             {
                 frm.Show();
-                Invoke(frm, "InportForm_Shown");
-                Invoke(frm, "btnInportStart_Click");
+                Click(frm, "InportForm_Shown");
+                Click(frm, "btnInportStart_Click");
                 frm.Controls["textBox_FolderPath"].Text = Path.Combine(card, "none");
-                Invoke(frm, "btnInportStart_Click");
+                Click(frm, "btnInportStart_Click");
                 Assert.Equal(new[] { "取り込みを行うフォルダを指定してください。", "指定されたフォルダが見つかりません。" }, closer.Messages);
                 Assert.Empty(Directory.GetFileSystemEntries(site.SerialPath));
             }

@@ -8,6 +8,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -56,11 +57,6 @@ namespace Online_RenveLin.Tests
         {
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(target, new object[] { sender ?? target, e });
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         /// <summary>

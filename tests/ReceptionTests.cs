@@ -3,13 +3,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Instrument;
 using Online_RenveLin.DataSet;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -18,7 +18,6 @@ namespace Online_RenveLin.Tests
     /// </summary>
     public sealed class Reception : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         public MainForm Form { get; private set; }
 
         /// <summary>
@@ -34,13 +33,13 @@ namespace Online_RenveLin.Tests
             UseBeepBesideTests();
             Form = new MainForm();
             Form.Show();
-            Pump(() => Get<ComboBox>(Form, "comboBox_LevelRangePH").SelectedIndex == 2);
+            Pump(() => Field<ComboBox>(Form, "comboBox_LevelRangePH").SelectedIndex == 2);
             Call(Form, "ListenStart");
         }
 
         public void Dispose()
         {
-            if (Get<Button>(Form, "button_Stop").Enabled) Stop();
+            if (Field<Button>(Form, "button_Stop").Enabled) Stop();
             Form.Close();
             Form.Dispose();
             Pump(() => false, 100);
@@ -62,32 +61,9 @@ namespace Online_RenveLin.Tests
             }
         }
 
-        /// <summary>条件が満たされるまでメッセージを処理する（既定5秒）</summary>
-        public static bool Pump(Func<bool> until, int ms = 5000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!until())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        public static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, Any).GetValue(o);
-        }
-
-        public static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, Any).Invoke(o, args);
-        }
-
         public string Text(string label)
         {
-            return Get<Control>(Form, label).Text;
+            return Field<Control>(Form, label).Text;
         }
     }
 
@@ -103,26 +79,26 @@ namespace Online_RenveLin.Tests
             {
                 byte[] ack = unit.SendHeader(Packet.Header(12345, 8.5m, 6.0m, 50, 1, t));
                 Assert.Equal(0x06, ack[2]);
-                Assert.True(Reception.Pump(() => r.Text("label_KiseiMaxPH") == "8.5"));
+                Assert.True(Pump(() => r.Text("label_KiseiMaxPH") == "8.5"));
                 Assert.Equal("6.0", r.Text("label_KiseiMinPH"));
                 Assert.Equal("50", r.Text("label_KiseiDK"));
-                Assert.Equal(1, Reception.Get<ComboBox>(r.Form, "comboBox_LevelRangeDK").SelectedIndex);
+                Assert.Equal(1, Field<ComboBox>(r.Form, "comboBox_LevelRangeDK").SelectedIndex);
 
                 unit.Send(Packet.Data(12345, 7.2m, 12, 0x10, 0, 1, t));
-                Assert.True(Reception.Pump(() => r.Text("label_ValuePH") == "7.2"));
+                Assert.True(Pump(() => r.Text("label_ValuePH") == "7.2"));
                 Assert.Equal("12", r.Text("label_ValueDK"));
-                Assert.Equal(Color.Orange.ToArgb(), Reception.Get<Label>(r.Form, "label_IndicateStatusPH").BackColor.ToArgb());
-                Assert.Equal(Color.Black, Reception.Get<Label>(r.Form, "label_ValuePH").BackColor);
-                Assert.True(Reception.Get<PictureBox>(r.Form, "pictureBox_MaintenanceAnime").Visible);
-                Assert.True(Reception.Pump(() => Reception.Get<PictureBox>(r.Form, "pictureBox_Online").Visible));
+                Assert.Equal(Color.Orange.ToArgb(), Field<Label>(r.Form, "label_IndicateStatusPH").BackColor.ToArgb());
+                Assert.Equal(Color.Black, Field<Label>(r.Form, "label_ValuePH").BackColor);
+                Assert.True(Field<PictureBox>(r.Form, "pictureBox_MaintenanceAnime").Visible);
+                Assert.True(Pump(() => Field<PictureBox>(r.Form, "pictureBox_Online").Visible));
 
                 unit.Send(Packet.Data(12345, 7.4m, 14, 0, 0, 0, t.AddMinutes(1)));
-                Assert.True(Reception.Pump(() => r.Text("label_ValuePH") == "7.4"));
-                Assert.False(Reception.Get<PictureBox>(r.Form, "pictureBox_MaintenanceAnime").Visible);
+                Assert.True(Pump(() => r.Text("label_ValuePH") == "7.4"));
+                Assert.False(Field<PictureBox>(r.Form, "pictureBox_MaintenanceAnime").Visible);
                 // 次の10分ブロックの測定値で前のブロックが保存される
                 unit.Send(Packet.Data(12345, 6.8m, 20, 0, 0, 0, t.AddMinutes(9)));
-                Assert.True(Reception.Pump(() => r.Text("label_ValuePH") == "6.8"));
-                Assert.Equal(3, Reception.Get<MeasurementDataCircularBuffer>(r.Form, "_measurementDataCircularBuffer").Count);
+                Assert.True(Pump(() => r.Text("label_ValuePH") == "6.8"));
+                Assert.Equal(3, Field<MeasurementDataCircularBuffer>(r.Form, "_measurementDataCircularBuffer").Count);
                 r.Stop();
 
                 string day = Path.Combine(site.SerialPath, "20261201");
@@ -139,7 +115,7 @@ namespace Online_RenveLin.Tests
             using (FieldUnit unit = Reception.Connect())
             {
                 Assert.Null(unit.SendHeader(Packet.Header(54321, 8.5m, 6.0m, 50, 0, DateTime.Now)));
-                Reception.Pump(() => false, 300);
+                Pump(() => false, 300);
                 Assert.Equal("8.6", r.Text("label_KiseiMaxPH"));
             }
         }

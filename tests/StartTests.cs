@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Online_RenveLin.SubClass;
 using Xunit;
+using static Online_RenveLin.Tests.Ui;
 
 namespace Online_RenveLin.Tests
 {
@@ -13,25 +14,6 @@ namespace Online_RenveLin.Tests
     public class StartTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        internal static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
-        internal static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
-
-        internal static void Pump(int times = 20)
-        {
-            for (int i = 0; i < times; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
 
         /// <summary>現場編集画面に入力して決定ボタンを押す</summary>
         private static Func<Form, bool> FillGenba(string name, string location, string serial)
@@ -57,7 +39,7 @@ namespace Online_RenveLin.Tests
                 using (MainForm main = new MainForm())
                 {
                     main.Show();
-                    Pump();
+                    Settle();
                     Assert.True(main.Visible);
                     Assert.Equal("現場A", Field<Label>(main, "label_NameGenBa").Text);
                     Assert.Equal("場所1", Field<Label>(main, "label_NameLocation").Text);
@@ -73,7 +55,7 @@ namespace Online_RenveLin.Tests
                 using (MainForm main = new MainForm())
                 {
                     main.Show();
-                    Pump();
+                    Settle();
                     Assert.Single(closer.Captions);
                     Assert.True(main.IsDisposed || !main.Visible);
                 }
@@ -88,7 +70,7 @@ namespace Online_RenveLin.Tests
             {
                 ConfigClass.GenbaName = "none";
                 adm.Show();
-                Pump();
+                Settle();
 
                 using (new ModalCloser(FillGenba("現場B", "橋脚", "123")))
                 {
@@ -157,7 +139,7 @@ namespace Online_RenveLin.Tests
             using (MainForm main = new MainForm())
             {
                 main.Show();
-                Pump();
+                Settle();
                 using (new ModalCloser(f =>
                 {
                     OptionForm op = f as OptionForm;

@@ -88,4 +88,58 @@ namespace Online_RenveLin.Tests
             _timer.Dispose();
         }
     }
+
+    /// <summary>
+    /// 画面の非公開メンバーの操作と、メッセージ処理の待ち合わせ
+    /// </summary>
+    public static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Any).GetValue(target);
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Any).Invoke(target, args);
+        }
+
+        /// <summary>画面のイベントハンドラを呼ぶ（sender は画面自身）</summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+
+        /// <summary>条件が満たされるまでメッセージを処理する（既定5秒）</summary>
+        public static bool Pump(Func<bool> until, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!until())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>少しの間メッセージを処理する（Shown などを通す）</summary>
+        public static void Settle(int times = 20)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>画面を表示して Shown イベントまで処理する</summary>
+        public static void ShowForm(Form form)
+        {
+            form.Show();
+            Settle();
+        }
+    }
 }
