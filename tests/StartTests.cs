@@ -62,6 +62,49 @@ namespace Online_RenveLin.Tests
             }
         }
 
+        /// <summary>Program の起動・終了時の手順を呼ぶ</summary>
+        private static void ProgramStep(string step)
+        {
+            typeof(Program).GetMethod(step, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        }
+
+        [Fact]
+        public void Settings_FirstStartKeepsDefaultsOfValuesNotYetRead_AndChosenSiteIsReadAtNextStart()
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            // 新しいユーザーの初回起動と同じ既定値から始める
+            settings.Reset();
+            try
+            {
+                using (TempSite site = new TempSite())
+                {
+                    // 初回起動：保存先だけを設定して保存する（Program.SaveFolderGet と同じ）
+                    settings.Reload();
+                    settings.SaveFolder = site.SaveFolder;
+                    settings.Save();
+                    settings.Reload();
+                    ProgramStep("OtherPropertyGet");
+                    Assert.Equal("none", ConfigClass.GenbaName);
+                    Assert.Equal("既定", ConfigClass.WaveFiles);
+
+                    // 現場を選んで終了すると、次の起動で読み直される
+                    ConfigClass.GenbaName = "現場A";
+                    ConfigClass.SerialNum = "12345";
+                    ConfigClass.LocationName = "場所1";
+                    ProgramStep("PropertySave");
+                    settings.Reload();
+                    ProgramStep("OtherPropertyGet");
+                    Assert.Equal("現場A", ConfigClass.GenbaName);
+                    Assert.Equal("12345", ConfigClass.SerialNum);
+                    Assert.Equal("既定", ConfigClass.WaveFiles);
+                }
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
+
         [Fact]
         public void GenbaAdm_NewSelectEditDelete_FollowFoldersListAndConfig()
         {
