@@ -306,10 +306,6 @@ namespace Online_RenveLin
             // already there. Loading twice without clearing would list each address twice.
             AutoClear();
             AutoLoad();
-
-            // 開始時刻・終了時刻を初期値に戻す
-            comboBox_StartTime.SelectedIndex = 0;
-            comboBox_EndTime.SelectedIndex = 23;
         }
 
         #endregion

@@ -233,11 +233,11 @@ namespace Online_RenveLin.Tests
                     // 開始時刻を選ぶと終了時刻の一覧が開始より後の時刻に作り直される
                     ComboBox start = Field<ComboBox>(form, "comboBox_StartTime");
                     ComboBox end = Field<ComboBox>(form, "comboBox_EndTime");
-                    start.SelectedIndex = 9;
-                    Assert.Equal(15, end.Items.Count);
-                    Assert.Equal("10:00", end.Items[0]);
+                    start.SelectedIndex = 6;
+                    Assert.Equal(18, end.Items.Count);
+                    Assert.Equal("07:00", end.Items[0]);
                     Assert.Equal("24:00", end.SelectedItem);
-                    end.SelectedIndex = 5;
+                    end.SelectedIndex = 11;
                     (Field<CheckBox>(form, "checkBox_PrintDate")).Checked = false;
                     (Field<RadioButton>(form, "radioButton_Graph10Min")).Checked = true;
                     (Field<CheckBox>(form, "checkBox_EnzanRangeExceptOutOfLimit")).Checked = true;
@@ -252,8 +252,8 @@ namespace Online_RenveLin.Tests
                 {
                     ds.ReadXml(Path.Combine(site.SitePath, "AutoSetting.xml"));
                     Assert.Equal(1, ds.TAUTO.Rows.Count);
-                    Assert.Equal("09:00", ds.TAUTO[0].StartTime);
-                    Assert.Equal("15:00", ds.TAUTO[0].EndTime);
+                    Assert.Equal("06:00", ds.TAUTO[0].StartTime);
+                    Assert.Equal("18:00", ds.TAUTO[0].EndTime);
                     Assert.Equal(10, ds.TAUTO[0].EnzanType);
                 }
 
@@ -261,6 +261,11 @@ namespace Online_RenveLin.Tests
                 {
                     ShowForm(form);
                     Assert.True((Field<CheckBox>(form, "checkBox_AutoMailFlag")).Checked);
+                    // 保存した時間帯が表示され、終了時刻の一覧は開始より後から始まる
+                    Assert.Equal("06:00", (Field<ComboBox>(form, "comboBox_StartTime")).SelectedItem);
+                    ComboBox end = Field<ComboBox>(form, "comboBox_EndTime");
+                    Assert.Equal("18:00", end.SelectedItem);
+                    Assert.Equal("07:00", end.Items[0]);
                     Assert.False((Field<CheckBox>(form, "checkBox_PrintDate")).Checked);
                     Assert.True((Field<RadioButton>(form, "radioButton_Graph10Min")).Checked);
                     Assert.False((Field<RadioButton>(form, "radioButton_Graph01Min")).Checked);
