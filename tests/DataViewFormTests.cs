@@ -174,7 +174,9 @@ namespace Online_RenveLin.Tests
                         Call(m, "button_OutputCSV_Click", m, EventArgs.Empty);
                     }
                     string[] lines = File.ReadAllLines(path, System.Text.Encoding.GetEncoding("shift-jis"));
-                    Assert.StartsWith("測定時間,測定値,ステータス", lines[0]);
+                    // 見出しの列数は行の列数と同じ
+                    Assert.Equal("測定時間,測定値,ステータス", lines[0]);
+                    Assert.Equal(lines[0].Split(',').Length, lines[40].Split(',').Length);
                     Assert.Equal(41, lines.Length);
                     Assert.EndsWith(name == "momentGpPHControl" ? ",9.0,00" : ",40,00", lines[40]);
                 }

@@ -892,8 +892,7 @@ namespace Online_RenveLin.UserControls
                         StringBuilder strBuild = new StringBuilder();
                         strBuild.Append("測定時間,");
                         strBuild.Append("測定値,");
-                        strBuild.Append("ステータス,");
-                        strBuild.Append("機器ID\n");
+                        strBuild.Append("ステータス\n");
 
                         RENVELINDataSet.TDPHDataTable tb = _ds.TDPH;
                         // Exports every row from _selectDt for 24 hours, whatever the cursor
