@@ -160,6 +160,30 @@ namespace Online_RenveLin.Tests
         }
 
         [Fact]
+        public void DataView_AveragedGraphBarSelectsTheRowUnderIt_WithMaintenanceExcluded()
+        {
+            using (TempSite site = new TempSite())
+            using (DataViewForm form = OpenDay(site))
+            {
+                // メンテナンス除外のみ（M）と規制値外除外あり（LM）で、線を10:10の列(x=244)へ動かす
+                foreach (bool outOfLimit in new[] { false, true })
+                {
+                    Field<CheckBox>(form, "checkBox_EnzanRangeExceptOutOfLimit").Checked = outOfLimit;
+                    Field<CheckBox>(form, "checkBox_EnzanRangeExceptMaintenance").Checked = true;
+                    foreach (string name in new[] { "enzanGpPHControl", "enzanGpDKControl" })
+                    {
+                        Control c = Field<Control>(form, name);
+                        Call(c, "panel_Graph_MouseClick", c, new MouseEventArgs(MouseButtons.Left, 1, 244, 0, 0));
+                        Call(c, "panel_Graph_MouseMove", c, new MouseEventArgs(MouseButtons.None, 0, 244, 0, 0));
+                        Call(c, "panel_Graph_MouseClick", c, new MouseEventArgs(MouseButtons.Left, 1, 244, 0, 0));
+                        DataGridView grid = Field<DataGridView>(c, outOfLimit ? "dataGridViewLM" : "dataGridViewM");
+                        Assert.Equal(Day.AddHours(10).AddMinutes(10), ((DataRowView)grid.CurrentRow.DataBoundItem)["StartTime"]);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void DataView_InstantControlsWriteTheDayAsCsv()
         {
             using (TempSite site = new TempSite())

@@ -2159,7 +2159,9 @@ namespace Online_RenveLin.UserControls
                         // 24 pixels per hour. For example, x = 288 gives slot 12.
                         dt = dt.AddHours(_baseTimesH[x / 24].Hour);
                     }
-                    bindingSourceL.Position = bindingSourceL.Find("StartTime", dt);
+                    // With maintenance excluded too, the LM grid is the one shown.
+                    BindingSource bs = _enzanRangeExceptMaintenance ? bindingSourceLM : bindingSourceL;
+                    bs.Position = bs.Find("StartTime", dt);
                 }
                 else
                 {
@@ -2183,7 +2185,9 @@ namespace Online_RenveLin.UserControls
                     {
                         dt = dt.AddHours(_baseTimesH[x / 24].Hour);
                     }
-                    bindingSource.Position = bindingSource.Find("StartTime", dt);
+                    // With maintenance excluded, the M grid is the one shown.
+                    BindingSource bs = _enzanRangeExceptMaintenance ? bindingSourceM : bindingSource;
+                    bs.Position = bs.Find("StartTime", dt);
                 }
             }
             catch

@@ -676,9 +676,10 @@ namespace Online_RenveLin.UserControls
                             }
                         }
                         // Looks up the row whose StartTime equals the selected day plus the cursor
-                        // time, and selects it in the grid bound to this source. With no rows, dt
-                        // stays at midnight of the selected day.
-                        bindingSourceL.Position = bindingSourceL.Find("StartTime", dt);
+                        // time, and selects it in the grid bound to this source (LM when maintenance
+                        // is excluded too). With no rows, dt stays at midnight of the selected day.
+                        BindingSource bs = _enzanRangeExceptMaintenance ? bindingSourceLM : bindingSourceL;
+                        bs.Position = bs.Find("StartTime", dt);
                     }
                     else
                     {
@@ -711,7 +712,9 @@ namespace Online_RenveLin.UserControls
                                 dt = dt.AddHours(_baseTimesH[nX / 24].Hour);
                             }
                         }
-                        this.bindingSource.Position = this.bindingSource.Find("StartTime", dt);
+                        // With maintenance excluded, the M grid is the one shown.
+                        BindingSource bs = _enzanRangeExceptMaintenance ? this.bindingSourceM : this.bindingSource;
+                        bs.Position = bs.Find("StartTime", dt);
                     }
 
 
