@@ -96,15 +96,16 @@ namespace Online_RenveLin
 
 					//ポートを開く
 					serialPort.PortName = sPortNum;
-					// Open throws when the port is absent or busy, and the catch turns that into a
-					// false return. On success the port stays open, and the caller must switch the
-					// lamps off and close it.
+					// Open throws when the port is absent or busy, and the catch closes the port and
+					// turns that into a false return. On success the port stays open, and the caller
+					// must switch the lamps off and close it.
 					serialPort.Open();
 					//送信
 					serialPort.Write(new byte[] { bData }, 0, 1);
 				}
 				catch
 				{
+					serialPort.Close();
 					return false;
 				}
 				return true;
@@ -304,6 +305,14 @@ namespace Online_RenveLin
 			if (_phmin == -1M)
 			{
 				MessageBox.Show("pH規制下限値は0.0～14.0（小数点以下1桁）の範囲で設定してください。",
+					"警報設定の確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return false;
+			}
+			//表示灯の点灯時間
+			int iPatTime;
+			if (!int.TryParse(textBox_PatliteTime.Text, out iPatTime))
+			{
+				MessageBox.Show("表示灯の点灯時間は数値で設定してください。",
 					"警報設定の確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return false;
 			}

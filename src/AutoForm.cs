@@ -364,8 +364,9 @@ namespace Online_RenveLin
                     //テストメール送信
                     TestSendMail();
                 }
-                catch 
+                catch
                 {
+                    MessageBox.Show("テストメールの送信に失敗しました。\r\nSMTP設定と送信先アドレスを確認してください。", "送信テストの確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
             }

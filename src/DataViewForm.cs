@@ -77,6 +77,8 @@ namespace Online_RenveLin
         private void DataListGet()
         {
             DateTime day;
+            // 計測器フォルダがまだない（データのない）ときは印のない一覧のまま
+            if (!Directory.Exists(_serialPath)) return;
             foreach (DirectoryInfo dir in new DirectoryInfo(_serialPath).GetDirectories())
             {
                 if (DateTime.TryParseExact(dir.Name, "yyyyMMdd", null, DateTimeStyles.None, out day))

@@ -377,6 +377,11 @@ namespace Online_RenveLin
                 {
                     MergeData();
                 }
+                else
+                {
+                    // ファイルをまたぐ行も時刻順に並べ、10分ごとのブロックを1つのファイルにまとめる
+                    TableSort();
+                }
                 TableDataSave();
             }
         }
@@ -696,12 +701,14 @@ namespace Online_RenveLin
         private void KizonCheck(DateTime dt)
         {
             // Rows must be ascending so that the first and last rows are the day's earliest and
-            // latest readings. Seconds outside that span are always listed as missing.
-            RENVELINDataSet.TDPHRow fast = (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[0];
-            RENVELINDataSet.TDPHRow last = (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[dataset_RENVELIN.TDPH.Rows.Count - 1];
+            // latest readings. Seconds outside that span are always listed as missing, and a day
+            // with no saved rows has no span, so every second is listed.
+            bool noRows = (0 == dataset_RENVELIN.TDPH.Rows.Count);
+            RENVELINDataSet.TDPHRow fast = noRows ? null : (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[0];
+            RENVELINDataSet.TDPHRow last = noRows ? null : (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[dataset_RENVELIN.TDPH.Rows.Count - 1];
 
-            DateTime fastDate = fast.SokuteiTime;
-            DateTime lastDate = last.SokuteiTime;
+            DateTime fastDate = noRows ? DateTime.MaxValue : fast.SokuteiTime;
+            DateTime lastDate = noRows ? DateTime.MinValue : last.SokuteiTime;
 
             DateTime dtFrom = dt;
             DateTime dtEnt  = dtFrom.AddDays(1);

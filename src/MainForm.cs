@@ -483,7 +483,7 @@ namespace Online_RenveLin
         /// </summary>
         private void ListenStart()
         {
-            // A true result only means the thread started. The port is opened on that thread.
+            // A true result means port 50001 is open and the listener thread started.
             if (ServerStart())
             {
                 button_Start.Enabled = false;
@@ -514,6 +514,10 @@ namespace Online_RenveLin
             _clientList.Clear();
             try
             {
+                // The listener accepts connections on every local interface, port 50001. A port
+                // in use throws here, and the catch reports the start as failed.
+                _listener = new TcpListener(IPAddress.Any, 50001);
+                _listener.Start();
                 // As a background thread it does not keep the process alive after the form closes.
                 _serverThread = new Thread(ServerListener) {IsBackground = true};
                 _serverThread.Start();
@@ -534,9 +538,6 @@ namespace Online_RenveLin
         /// </summary>
         private void ServerListener()
         {
-            // The listener accepts connections on every local interface, port 50001.
-            _listener = new TcpListener(IPAddress.Any, 50001);
-            _listener.Start();
             try
             {
                 while (true)

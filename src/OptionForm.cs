@@ -180,7 +180,11 @@ namespace Online_RenveLin
             SmtpDataSet.TSMTPRow row = dataset_Smtp.TSMTP.NewTSMTPRow();
             row.FromAddress = textBox_FromMailAddress.Text;
             row.SmtpServer = textBox_SmtpServer.Text;
-            row.SmtpPort = int.Parse(textBox_PortNum.Text);
+            // With an empty From address SmtpValid skips the port check, so a blank or
+            // unparsable port is saved as 0.
+            int port;
+            int.TryParse(textBox_PortNum.Text, out port);
+            row.SmtpPort = port;
             row.SslFlag = checkBox_Ssl.Checked;
             row.NinFlag = checkBox_Ninshou.Checked;
             // SmtpUser and SmtpPass stay unset when authentication is off, and the loader reads

@@ -131,7 +131,7 @@ namespace Online_RenveLin
             // The start label is reset on every load, so a date must be picked again before
             // printing.
             this.label_StartDatePicker.Text = "---------------";
-            if (this._serialPath != "")
+            if (Directory.Exists(this._serialPath))
             {
                 // The list is cleared first, so calling this again does not add the same days
                 // twice.

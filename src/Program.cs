@@ -46,8 +46,9 @@ namespace Online_RenveLin
                     {
                         Application.Run(new MainForm());
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     finally
                     {

@@ -81,12 +81,15 @@ namespace Online_RenveLin
             if (_form != null)
             {
                 _form.Invoke(new MethodInvoker(_form.Close));
+                // Waits until Run has left ShowDialog and disposed the form, so a later Dispose
+                // finds it disposed.
+                _thread.Join();
             }
         }
 
         public void Dispose()
         {
-            if (_form != null)
+            if ((_form != null) && !_form.IsDisposed)
             {
                 _form.Invoke(new MethodInvoker(_form.Dispose));
             }

@@ -108,6 +108,11 @@ namespace Online_RenveLin.Tests
                 Field<TextBox>(frm, "textBox_KiseiMaxPH").Text = "8.0";
                 Field<TextBox>(frm, "textBox_KiseiMinPH").Text = "6.5";
                 Field<ComboBox>(frm, "comboBox_IroPH").SelectedItem = "緑／青";
+                // 点灯時間が空なら警告し、画面は閉じない
+                Field<TextBox>(frm, "textBox_PatliteTime").Text = "";
+                Call(frm, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal("表示灯の点灯時間は数値で設定してください。", closer.Messages.Last());
+                Assert.Equal(DialogResult.None, frm.DialogResult);
                 Field<TextBox>(frm, "textBox_PatliteTime").Text = "3";
                 Field<CheckBox>(frm, "checkBox_PatliteWaveKitei").Checked = false;
                 Field<TextBox>(frm, "textBox_PatliteWave").Text = "/tmp/alarm.wav";

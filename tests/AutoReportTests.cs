@@ -358,6 +358,15 @@ namespace Online_RenveLin.Tests
                 string charset;
                 Assert.Equal("【送信テスト】現場A", LocalSmtp.DecodeHeader(smtp.Mails[0], "Subject", out charset));
                 Assert.Equal("iso-2022-jp", charset.ToLowerInvariant());
+
+                // 送れなかったときは失敗を知らせる
+                int closedPort;
+                using (LocalSmtp closed = new LocalSmtp()) closedPort = closed.Port;
+                WriteSmtp(closedPort);
+                Call(main, "SmtpSetting");
+                Click(form, "btnSendTest_Click");
+                Assert.Equal(new List<string> { "送信テストの確認", "送信テストの確認", "送信テストの確認" }, closer.Captions);
+                Assert.StartsWith("テストメールの送信に失敗しました。", closer.Messages[2]);
             }
         }
 

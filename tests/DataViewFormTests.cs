@@ -184,6 +184,17 @@ namespace Online_RenveLin.Tests
         }
 
         [Fact]
+        public void DataView_SiteWithoutData_Opens()
+        {
+            using (new TempSite(createFolders: false))
+            using (DataViewForm form = new DataViewForm(new ColorItem(), new AlarmItem { Min = 58, Max = 86 }, new AlarmItem { Min = 0, Max = 30 }, 0))
+            {
+                ShowForm(form);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void DataView_InstantControlsWriteTheDayAsCsv()
         {
             using (TempSite site = new TempSite())

@@ -125,6 +125,50 @@ namespace Online_RenveLin.Tests
         }
 
         [Fact]
+        public void Import_TwoFilesSharingABlock_KeepEveryReading()
+        {
+            string card;
+            using (TempSite site = MakeSite(out card))
+            {
+                // 1ファイル目は10:00と10:15、2ファイル目は10:05（10:00のブロックを分け合う）
+                DateTime ten = Day1.AddHours(10);
+                WriteEld(Path.Combine(card, "261201A.eld"), new[] { ten, ten.AddMinutes(15) }, 7.0m, 10);
+                WriteEld(Path.Combine(card, "261201B.eld"), new[] { ten.AddMinutes(5) }, 7.0m, 10);
+
+                Assert.Equal(new[] { "インポートが完了しました。" }, Import(card, true));
+
+                Assert.Equal(new[] { ten, ten.AddMinutes(5), ten.AddMinutes(15) },
+                    ReadDay(site, Day1).Values.SelectMany(r => r).Select(r => r.SokuteiTime).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
+        public void Import_EmptyDayFolder_GetsTheFileReadings()
+        {
+            string card;
+            using (TempSite site = MakeSite(out card))
+            {
+                Directory.CreateDirectory(Path.Combine(site.SerialPath, "20261201"));
+                DateTime from = Day1.AddHours(9);
+                WriteEld(Path.Combine(card, "261201A.eld"), Seconds(from, from.AddSeconds(2)), 7.0m, 10);
+
+                Assert.Equal(new[] { "インポートが完了しました。" }, Import(card, true));
+
+                Assert.Equal(Seconds(from, from.AddSeconds(2)), ReadDay(site, Day1).Values.SelectMany(r => r).Select(r => r.SokuteiTime).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
+        public void ProgressDialog_CloseThenDispose_AsInAUsingBlock()
+        {
+            using (ProgressDialog pd = new ProgressDialog())
+            {
+                pd.Show();
+                pd.Close();
+            }
+        }
+
+        [Fact]
         public void Import_FillMissingAddsOnlyMissingSeconds()
         {
             string card;

@@ -315,10 +315,12 @@ namespace Online_RenveLin.Tests
         [Fact]
         public void Print_NoDatePicked_WarnsAndOpensNoPreview()
         {
-            using (new TempSite())
+            // 計測器フォルダがまだない（データのない）現場でも画面が開く
+            using (new TempSite(createFolders: false))
             using (PrintForm form = NewForm(0, 0))
             using (ModalCloser closer = new ModalCloser(f => ModalCloser.IsMessageBox(f) || f is PreviewForm))
             {
+                Invoke(form, "PrintForm_Shown", EventArgs.Empty);
                 Invoke(form, "btnPrint_Click", EventArgs.Empty);
                 Assert.Equal(new[] { "必須確認" }, closer.Captions);
                 Assert.Equal(new[] { "測定日を選択してください。" }, closer.Messages);

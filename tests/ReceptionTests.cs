@@ -120,6 +120,27 @@ namespace Online_RenveLin.Tests
             }
         }
 
+        [Fact]
+        public void PortInUse_ReceptionStaysStopped()
+        {
+            TcpListener other = new TcpListener(System.Net.IPAddress.Any, 50001);
+            other.Start();
+            try
+            {
+                using (TempSite site = new TempSite())
+                using (Reception r = new Reception())
+                {
+                    Pump(() => false, 300);
+                    Assert.True(Field<Button>(r.Form, "button_Start").Enabled);
+                    Assert.False(Field<Button>(r.Form, "button_Stop").Enabled);
+                }
+            }
+            finally
+            {
+                other.Stop();
+            }
+        }
+
         private static decimal[] Readings(string folder, string block)
         {
             string file = Directory.GetFiles(folder, block + "*.xml").Single();

@@ -176,6 +176,21 @@ namespace Online_RenveLin.Tests
         }
 
         [Fact]
+        public void Options_BlankMailSettingsWithBlankPort_AreSaved()
+        {
+            using (TempSite site = new TempSite())
+            using (OptionForm form = new OptionForm())
+            {
+                ShowForm(form);
+                Field<TextBox>(form, "textBox_FromMailAddress").Text = "";
+                Field<TextBox>(form, "textBox_PortNum").Text = "";
+                Click(form, "btnOk_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(File.Exists(Path.Combine(site.SaveFolder, "Smtp.xml")));
+            }
+        }
+
+        [Fact]
         public void Options_SavedAndReloadedByMainWindow()
         {
             using (TempSite site = new TempSite())
