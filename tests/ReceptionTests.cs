@@ -28,9 +28,10 @@ namespace Online_RenveLin.Tests
             ConfigClass.WaveFiles = Path.Combine(Path.GetDirectoryName(typeof(Reception).Assembly.Location), "beep.wav");
         }
 
-        public Reception()
+        /// <param name="beepBesideTests">falseなら既定のサウンド（exeの隣のbeep.wav、テストでは無い）のまま</param>
+        public Reception(bool beepBesideTests = true)
         {
-            UseBeepBesideTests();
+            if (beepBesideTests) UseBeepBesideTests();
             Form = new MainForm();
             Form.Show();
             Pump(() => Field<ComboBox>(Form, "comboBox_LevelRangePH").SelectedIndex == 2);
@@ -117,6 +118,46 @@ namespace Online_RenveLin.Tests
                 Assert.Null(unit.SendHeader(Packet.Header(54321, 8.5m, 6.0m, 50, 0, DateTime.Now)));
                 Pump(() => false, 300);
                 Assert.Equal("8.6", r.Text("label_KiseiMaxPH"));
+            }
+        }
+
+        [Fact]
+        public void HeaderFromSerialWithoutFolder_ConnectionIsClosedAndRemoved()
+        {
+            using (TempSite site = new TempSite())
+            using (Reception r = new Reception())
+            using (FieldUnit unit = Reception.Connect())
+            {
+                Assert.Null(unit.SendHeader(Packet.Header(54321, 8.5m, 6.0m, 50, 0, DateTime.Now)));
+                Assert.True(Pump(() => Field<System.Collections.Generic.List<ClientHandler>>(r.Form, "_clientList").Count == 0));
+                Assert.False(Directory.Exists(Path.Combine(site.SitePath, "54321")));
+            }
+        }
+
+        [Fact]
+        public void ErrorPacket_LogsItsDetailCode_SavesTheBlockAndClosesTheConnection()
+        {
+            DateTime t = new DateTime(2026, 12, 1, 10, 3, 0);
+            using (TempSite site = new TempSite())
+            using (Reception r = new Reception())
+            using (FieldUnit unit = Reception.Connect())
+            {
+                Assert.Equal(0x06, unit.SendHeader(Packet.Header(12345, 8.5m, 6.0m, 50, 1, t))[2]);
+                unit.Send(Packet.Data(12345, 7.2m, 12, 0, 0, 0, t));
+                Assert.True(Pump(() => r.Text("label_ValuePH") == "7.2"));
+                // エラーパケット：コマンド E1H、2:エラー群番号 0、3:エラー詳細番号 1
+                byte[] error = Packet.Data(12345, 0m, 0, 0, 0, 0, t.AddSeconds(1));
+                error[1] = 0xE1;
+                error[2] = 0;
+                error[3] = 1;
+                error[31] = 0;
+                for (int i = 0; i < 31; i++) error[31] ^= error[i];
+                unit.Send(error);
+
+                Assert.True(Pump(() => Field<System.Collections.Generic.List<ClientHandler>>(r.Form, "_clientList").Count == 0));
+                string day = Path.Combine(site.SerialPath, "20261201");
+                Assert.Contains("解除不明エラー", File.ReadAllText(Path.Combine(day, "ErrLog.txt")));
+                Assert.Equal(new[] { 7.2m }, Readings(day, "202612011000_"));
             }
         }
 

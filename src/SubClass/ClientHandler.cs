@@ -71,8 +71,8 @@ namespace Online_RenveLin.SubClass
         }
 
         /// <summary>
-        /// A true result means keep reading. A failed checksum or an unknown command returns false,
-        /// which ends the read loop with no disconnect.
+        /// A true result means keep reading. A failed checksum, an error packet, a refused header
+        /// or an unknown command returns false, which ends the read loop and the connection.
         /// </summary>
         private bool AnalysisData()
         {
@@ -128,6 +128,11 @@ namespace Online_RenveLin.SubClass
                     {
                         ReadStream(_headerFormat.Buffer);
                     }
+                    else
+                    {
+                        _parentForm.BeginInvoke(new DelClientDelegate(_parentForm.DeleteClient), new object[] { this });
+                        StopRead();
+                    }
                 }
                 else
                 {
@@ -164,6 +169,12 @@ namespace Online_RenveLin.SubClass
 
         private void DataSave()
         {
+            // No reading has started a block (no header, or a refused one): nothing to save, and
+            // no folder is made for a serial the header check refused.
+            if (_headerFormat.StartTime == DateTime.MinValue)
+            {
+                return;
+            }
             string dataFolder = Path.Combine(_headerFormat.SerialPath, _headerFormat.StartTime.ToString("yyyyMMdd"));
             if (!Directory.Exists(dataFolder))
             {

@@ -321,8 +321,8 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public byte ErrorSyousai
         {
-            // Reads the same byte as ErrorGroupNumber.
-            get { return _buf[2]; }
+            // The detail byte follows the group byte.
+            get { return _buf[3]; }
         }
 
 
@@ -353,8 +353,8 @@ namespace Online_RenveLin.SubClass
                 Directory.CreateDirectory(errFolder);
             }
             string errPath = Path.Combine(errFolder, "ErrLog.txt");
-            // No line break is appended, so entries run together in the file.
-            File.AppendAllText(errPath, msg, Encoding.UTF8);
+            // One entry per line.
+            File.AppendAllText(errPath, msg + Environment.NewLine, Encoding.UTF8);
         }
 
         private void ErrTypeRtc(byte num, DateTime dt)
