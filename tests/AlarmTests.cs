@@ -150,5 +150,30 @@ namespace Online_RenveLin.Tests
                 }
             }
         }
+
+        [Fact]
+        public void DefaultBeepFileMissing_LampStillLights()
+        {
+            DateTime t = new DateTime(2026, 12, 1, 10, 3, 0);
+            using (TempSite site = new TempSite())
+            using (TowerPort port = new TowerPort())
+            {
+                AlarmDataSet ds = new AlarmDataSet();
+                ds.TALARM.AddTALARMRow(true, "pH", 58, 86, "赤", true);
+                ds.TPATLITE.AddTPATLITERow(TowerPort.Name, 1);
+                ds.WriteXml(Path.Combine(site.SitePath, ConfigClass.AlarmFile));
+                TowerPort.AllowModemIoctls();
+                // 既定のサウンドはexeの隣のbeep.wavで、テストの実行フォルダには無い
+                using (Reception r = new Reception(false))
+                using (FieldUnit unit = Reception.Connect())
+                {
+                    Assert.Equal(0x06, unit.SendHeader(Packet.Header(12345, 8.5m, 6.0m, 50, 0, t))[2]);
+                    unit.Send(Packet.Data(12345, 8.7m, 12, 0, 0, 0, t));
+                    Assert.True(Pump(() => r.Text("label_ValuePH") == "8.7"));
+                    Assert.Equal(new byte[] { 1, 0 }, port.Read(2));
+                    r.Stop();
+                }
+            }
+        }
     }
 }

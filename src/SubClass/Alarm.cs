@@ -217,13 +217,6 @@ namespace Online_RenveLin.SubClass
                 {
                     try
                     {
-                        // Playback is skipped when a custom file is missing, but the lamp byte is
-                        // still sent.
-                        if (ConfigClass.WaveFiles == "既定" || File.Exists(ConfigClass.WaveFiles))
-                        {
-                            this._beep.PlayLooping();
-                        }
-
                         if (this._serialPort != null)
                         {
                             if (this._serialPort.IsOpen)
@@ -232,6 +225,16 @@ namespace Online_RenveLin.SubClass
                                 // lamps.
                                 this._serialPort.Write(new byte[] { (byte)this._color }, 0, 1);
                             }
+                        }
+
+                        // The lamp byte is sent first, so a sound that cannot be played does not
+                        // stop it. Playback is skipped when a custom file is missing; Load reads
+                        // the file here, so a missing or unreadable one throws into this catch
+                        // rather than on the playing thread.
+                        if (ConfigClass.WaveFiles == "既定" || File.Exists(ConfigClass.WaveFiles))
+                        {
+                            this._beep.Load();
+                            this._beep.PlayLooping();
                         }
                     }
                     catch { }
