@@ -453,7 +453,7 @@ namespace Online_RenveLin
                 _printEnzan.StartSetting();
                 _printEnzan.DayAreaAdd(startDay, endDay);
 
-                while (endDay >= startDay)
+                while (endDay > startDay)
                 {
                     if (compMonth != startDay.Month)
                     {
