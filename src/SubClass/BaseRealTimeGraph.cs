@@ -46,6 +46,7 @@ namespace Online_RenveLin.SubClass
             GraphDrawLine(g, pen, 0, height - 1, width - 1, height - 1);
             GraphDrawLine(g, pen, width - 1, 0, width - 1, height - 1);
             GraphDrawLine(g, pen, 0, 0, width - 1, 0);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -78,6 +79,7 @@ namespace Online_RenveLin.SubClass
                 }
                 
             }
+            pen.Dispose();
         }
 
         /// <summary>

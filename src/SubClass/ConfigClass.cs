@@ -760,7 +760,15 @@ namespace Online_RenveLin.SubClass
             sc.Port = ConfigClass.SmtpPort;
 
             //メッセージを送信する。
-            sc.Send(msg);
+            try
+            {
+                sc.Send(msg);
+            }
+            finally
+            {
+                // 送信の成否にかかわらずサーバーとの接続を閉じる
+                sc.Dispose();
+            }
         }
         /// <summary>
         /// 昔のファイルを削除する

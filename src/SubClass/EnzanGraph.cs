@@ -557,6 +557,7 @@ namespace Online_RenveLin.SubClass
             {
                 _g.DrawLine(pen, n, 0, n, 200);
             }
+            pen.Dispose();
 
             _g.DrawLine(Pens.Black, 0, 0, 0, 200);
             _g.DrawLine(Pens.Black, 576, 0, 576, 200);

@@ -53,6 +53,7 @@ namespace Online_RenveLin.SubClass
             {
                 this._g.DrawLine(penDot, 0, i, 600, i);
             }
+            penDot.Dispose();
 
             // 枠を描く
             this._g.DrawLine(penBlack, 0, 0, 0, 200);

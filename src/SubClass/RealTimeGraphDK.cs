@@ -75,6 +75,7 @@ namespace Online_RenveLin.SubClass
                 // Only the lower limit line is drawn on this chart. It goes in after the grid and
                 // before the frame.
                 GraphDrawLine(bitmapGraphics, pen, 0, posMin, GRAPH_DK_WIDTH - 1, posMin);
+                pen.Dispose();
                 GraphFrame(bitmapGraphics, GRAPH_DK_WIDTH, GRAPH_DK_HEIGHT);
             }
             
@@ -172,9 +173,8 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawGraph(int pxx, int px, int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.DataLineDK), 1.0f);
-
-            using(Graphics bitmapGraphics = Graphics.FromImage(_graphBmp))
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.DataLineDK), 1.0f))
+            using (Graphics bitmapGraphics = Graphics.FromImage(_graphBmp))
             {
                 // This uses the same 6-pixel-per-sample layout as the pH chart, so both charts
                 // line up sample for sample across the time axis.
@@ -187,8 +187,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawStatus(int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.StatusDK), 3.0f);
-
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.StatusDK), 3.0f))
             using (Graphics bitmapGraphics = Graphics.FromImage(_statusBmp))
             {
                 // The mark is 6 pixels wide, centred on sample i, and fills the 3-pixel strip. It
@@ -202,8 +201,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawMaintenance(int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.Maintenance), 3.0f);
-
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.Maintenance), 3.0f))
             using (Graphics bitmapGraphics = Graphics.FromImage(_maintenanceBmp))
             {
                 GraphDrawLine(bitmapGraphics, pen, GRAPH_H_OFFSET + (i - 0) * 6 - 3, 0, GRAPH_H_OFFSET + (i - 0) * 6 + 3, 0);

@@ -78,6 +78,7 @@ namespace Online_RenveLin.SubClass
                 // never hides them and the frame border stays on top.
                 GraphDrawLine(bitmapGraphics, pen, 0, posMax, GRAPH_PH_WIDTH - 1, posMax);
                 GraphDrawLine(bitmapGraphics, pen, 0, posMin, GRAPH_PH_WIDTH - 1, posMin);
+                pen.Dispose();
                 GraphFrame(bitmapGraphics, GRAPH_PH_WIDTH, GRAPH_PH_HEIGHT);
             }
 
@@ -184,8 +185,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawGraph(int pxx, int px, int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.DataLinePH), 1.0f);
-
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.DataLinePH), 1.0f))
             using (Graphics bitmapGraphics = Graphics.FromImage(_graphBmp))
             {
                 // Each sample takes 6 pixels across, starting at the left margin. The segment
@@ -200,8 +200,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawStatus(int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.StatusPH), 3.0f);
-
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.StatusPH), 3.0f))
             using (Graphics bitmapGraphics = Graphics.FromImage(_statusBmp))
             {
                 // A mark 6 pixels wide, centred on sample i's x position, fills that sample's
@@ -215,8 +214,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         public void DrawMaintenance(int i)
         {
-            Pen pen = new Pen(Color.FromArgb(_colorItem.Maintenance), 3.0f);
-
+            using (Pen pen = new Pen(Color.FromArgb(_colorItem.Maintenance), 3.0f))
             using (Graphics bitmapGraphics = Graphics.FromImage(_maintenanceBmp))
             {
                 GraphDrawLine(bitmapGraphics, pen, GRAPH_H_OFFSET + (i - 0) * 6 - 3, 0, GRAPH_H_OFFSET + (i - 0) * 6 + 3, 0);
