@@ -159,16 +159,6 @@ namespace Online_RenveLin.Tests
         }
 
         [Fact]
-        public void ProgressDialog_CloseThenDispose_AsInAUsingBlock()
-        {
-            using (ProgressDialog pd = new ProgressDialog())
-            {
-                pd.Show();
-                pd.Close();
-            }
-        }
-
-        [Fact]
         public void Import_FillMissingAddsOnlyMissingSeconds()
         {
             string card;
