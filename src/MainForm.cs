@@ -40,7 +40,7 @@ namespace Online_RenveLin
         private byte _typeDk;
         private readonly RealTimeGraphPH _realTimeGraphPH;
         private readonly RealTimeGraphDK _realTimeGraphDK;
-        private bool _Stopped;
+        private bool _stopped;
         private readonly MeasurementDataCircularBuffer _measurementDataCircularBuffer;
         #endregion
 
@@ -304,11 +304,11 @@ namespace Online_RenveLin
             if (w > 1000)
             {
                 int x = (w - 1000) / 2;
-                panel_Main.Location = new System.Drawing.Point(x, 30);
+                panel_Main.Location = new Point(x, 30);
             }
             else
             {
-                panel_Main.Location = new System.Drawing.Point(0, 30);
+                panel_Main.Location = new Point(0, 30);
             }
         }
 
@@ -674,9 +674,9 @@ namespace Online_RenveLin
         private void btnStart_Click(object sender, EventArgs e)
         {
             if (!AssistClass.UsbCodeCheck()) return;
-            // _Stopped is cleared before the lamp changes. IndicatorOnline and
+            // _stopped is cleared before the lamp changes. IndicatorOnline and
             // IndicatorMaintenanceOn do nothing while it is set.
-            _Stopped = false;
+            _stopped = false;
             IndicatorOffline();
             ListenStart();
         }
@@ -689,9 +689,9 @@ namespace Online_RenveLin
         /// </remarks>
         private void btnStop_Click(object sender, EventArgs e)
         {
-            // _Stopped is set first so that an Online call arriving during shutdown cannot replace
+            // _stopped is set first so that an Online call arriving during shutdown cannot replace
             // the stop lamp.
-            _Stopped = true;
+            _stopped = true;
             IndicatorStop();
             try
             {
@@ -906,9 +906,8 @@ namespace Online_RenveLin
             {
                 using (OptionForm frm = new OptionForm())
                 {
-                    DialogResult s = frm.ShowDialog();
                     // Settings are reloaded only when the dialog returns OK.
-                    if (s == DialogResult.OK)
+                    if (frm.ShowDialog() == DialogResult.OK)
                     {
                         SmtpSetting();
                         ColorSetting();
@@ -935,7 +934,7 @@ namespace Online_RenveLin
         /// </summary>
         private void comboBox_LevelRangePH_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string[] g = _realTimeGraphPH.ChangeGraphGuide(comboBox_LevelRangePH.SelectedIndex);
+            string[] scaleLabels = _realTimeGraphPH.ChangeGraphGuide(comboBox_LevelRangePH.SelectedIndex);
 
             label_TitleKiseiPH.Visible = true;
             // pH limits are held in tenths. A Max of 85 shows as "8.5", and the unset defaults -1
@@ -952,10 +951,10 @@ namespace Online_RenveLin
             {
                 // The lookup relies on the panel holding exactly the labels label_GraphPHV00 to
                 // label_GraphPHV10. Any other control added to the panel raises the count and
-                // makes the lookup return null. g must have at least as many entries as the panel
+                // makes the lookup return null. scaleLabels must have at least as many entries as the panel
                 // has controls.
                 ctr = panel_GraphPHV.Controls["label_GraphPHV" + i.ToString("D2")];
-                ctr.Text = g[i];
+                ctr.Text = scaleLabels[i];
             }
 
             graphUpdate();
@@ -990,7 +989,7 @@ namespace Online_RenveLin
         /// </summary>
         private void comboBox_LevelRangeDK_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string[] g = _realTimeGraphDK.ChangeGraphGuide(comboBox_LevelRangeDK.SelectedIndex);
+            string[] scaleLabels = _realTimeGraphDK.ChangeGraphGuide(comboBox_LevelRangeDK.SelectedIndex);
 
             // The turbidity limit is shown only when an alarm row exists. pH limits are always
             // shown.
@@ -1016,7 +1015,7 @@ namespace Online_RenveLin
                 // The same rule applies to panel_GraphDKV: only label_GraphDKV00 to
                 // label_GraphDKV10 may be in it.
                 ctr = panel_GraphDKV.Controls["label_GraphDKV" + i.ToString("D2")];
-                ctr.Text = g[i];
+                ctr.Text = scaleLabels[i];
             }
 
             graphUpdate();
@@ -1053,7 +1052,7 @@ namespace Online_RenveLin
         /// </summary>
         private void IndicatorOnline()
         {
-            if (!_Stopped)
+            if (!_stopped)
             {
                 pictureBox_Online.Visible = true;
                 pictureBox_Offline.Visible = false;
@@ -1081,7 +1080,7 @@ namespace Online_RenveLin
 
         private void IndicatorMaintenanceOn()
         {
-            if (!_Stopped)
+            if (!_stopped)
             {
                 pictureBox_MaintenanceAnime.Visible = true;
             }
