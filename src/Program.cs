@@ -84,8 +84,8 @@ namespace Online_RenveLin
             // so later runs reuse it.
             if (SaveFolderName == "none")
             {
-                SaveFolderName = Path.Combine(System.Environment.GetFolderPath
-                    (System.Environment.SpecialFolder.Personal), ("Online-RenveLin"));
+                SaveFolderName = Path.Combine(Environment.GetFolderPath
+                    (Environment.SpecialFolder.Personal), ("Online-RenveLin"));
                 Properties.Settings.Default.SaveFolder = SaveFolderName;
                 Properties.Settings.Default.Save();
             }
