@@ -175,7 +175,7 @@ namespace Online_RenveLin
 				dataset_Alarm.ReadXml(sAlarmFile);
 
 				//規制値の読込
-				bool bKiseiPriority = true;
+				bool bKiseiPriorityPH = true;
 				// Both flags start true, so a missing pH or turbidity row counts as priority on.
 				// The box is checked only if no row has the flag off.
 				bool bKiseiPriorityDK = true;
@@ -192,7 +192,7 @@ namespace Online_RenveLin
 						textBox_KiseiMaxPH.Text		= ( (decimal)dr.MaxData / 10.0M ).ToString();
 
 						//機材設定値の優先
-						bKiseiPriority = dr.KiseiFlag;
+						bKiseiPriorityPH = dr.KiseiFlag;
 					}
 					else if (dr.Taisyou == "濁度")
 					{
@@ -210,7 +210,7 @@ namespace Online_RenveLin
 					}
 
 				}
-				if (bKiseiPriority == true && bKiseiPriorityDK == true) checkBox_KiseiPriority.Checked = true;
+				if (bKiseiPriorityPH == true && bKiseiPriorityDK == true) checkBox_KiseiPriority.Checked = true;
 
 				//表示灯設定の読込
 				if (dataset_Alarm.TPATLITE.Rows.Count > 0)
@@ -261,12 +261,12 @@ namespace Online_RenveLin
 			
 			// Empty text arrives here as ".0" and parses to 0, so a blank limit passes the range
 			// check and is saved as 0.
-			decimal renveLin = decimal.Parse(sPH);
+			decimal phValue = decimal.Parse(sPH);
 
 			// The range is inclusive and -1 lies outside it, so the -1 return cannot be taken for
 			// a valid limit.
-			if (0.0M <= renveLin && renveLin <= 14.0M)
-				return renveLin;
+			if (0.0M <= phValue && phValue <= 14.0M)
+				return phValue;
 
 			//範囲外
 			return -1M;
@@ -555,7 +555,7 @@ namespace Online_RenveLin
 			{
 				// Checking the box shows the path of beep.wav in the program folder, but OK saves
 				// the marker "既定" rather than this path.
-				this.textBox_PatliteWave.Text = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "beep.wav");
+				this.textBox_PatliteWave.Text = Path.Combine(Application.StartupPath, "beep.wav");
 			}
 			else
 			{
@@ -570,7 +570,7 @@ namespace Online_RenveLin
 		/// <summary>
 		/// 数字とバックスペースのみ入力可能にする
 		/// </summary>
-		private void txtKi_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void txtKi_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Backspace ('\b') must pass so the user can delete, and every other non-digit is
 			// swallowed.
@@ -586,7 +586,7 @@ namespace Online_RenveLin
 		/// <summary>
 		/// pH上限値の入力制御（数字と小数点1つ）
 		/// </summary>
-		private void txtKi_KeyPressPHMax(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void txtKi_KeyPressPHMax(object sender, KeyPressEventArgs e)
 		{
 			if ('.' == e.KeyChar)
 			{
@@ -617,7 +617,7 @@ namespace Online_RenveLin
 		/// <summary>
 		/// pH下限値の入力制御（数字と小数点1つ）
 		/// </summary>
-		private void txtKi_KeyPressPHMin(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void txtKi_KeyPressPHMin(object sender, KeyPressEventArgs e)
 		{
 			if ('.' == e.KeyChar)
 			{
