@@ -141,10 +141,10 @@ namespace Online_RenveLin
                 return false;
             }
 
-            string test = Path.Combine(ConfigClass.SaveFolder, textBox_GenbaName.Text);
+            string genbaPath = Path.Combine(ConfigClass.SaveFolder, textBox_GenbaName.Text);
             if (_newFlag)
             {
-                if (Directory.Exists(test))
+                if (Directory.Exists(genbaPath))
                 {
                     MessageBox.Show("同じ現場名がすでに存在します。", "現場情報の確認",
                        MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -157,7 +157,7 @@ namespace Online_RenveLin
                 // already exists. The comparison is case-sensitive.
                 if (_oldGenba != textBox_GenbaName.Text)
                 {
-                    if (Directory.Exists(test))
+                    if (Directory.Exists(genbaPath))
                     {
                         MessageBox.Show("同じ現場名がすでに存在します。", "現場情報の確認",
                            MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -205,7 +205,7 @@ namespace Online_RenveLin
         private void txtSerialNum_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and Backspace are accepted as typed keys.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)System.Windows.Forms.Keys.Back))
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)Keys.Back))
             {
                 e.Handled = true;
             }
