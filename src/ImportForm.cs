@@ -96,8 +96,8 @@ namespace Online_RenveLin
             get
             {
                 // Day folders are placed under SaveFolder, then GenbaName, then SerialNum.
-                string genbasName = Path.Combine(SubClass.ConfigClass.SaveFolder, SubClass.ConfigClass.GenbaName);
-                return Path.Combine(genbasName, SubClass.ConfigClass.SerialNum);
+                string genbaPath = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
+                return Path.Combine(genbaPath, ConfigClass.SerialNum);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Online_RenveLin
         /// </summary>
         /// <param name="buf">ハイトコールの送受信でやりとりしているパケットのバイト配列</param>
         /// <returns>データタイプを返す</returns>
-        private byte GatDataType(byte[] buf)
+        private byte GetDataType(byte[] buf)
         {
             // Byte 0 holds the data type, and byte 1 holds the packet command that IsHeader,
             // IsData and IsError test.
@@ -148,7 +148,7 @@ namespace Online_RenveLin
         {
             // The serial is a little-endian 16-bit value padded to five digits. Bytes 0x10, 0x00
             // give 16, which becomes "00016"; the maximum 65535 still fits.
-            return ((int)(buf[offset] + buf[offset + 1] * 256)).ToString("0####");
+            return (buf[offset] + buf[offset + 1] * 256).ToString("0####");
         }
         /// <summary>
         /// 受信データのパケットIDが計測データを表すもので、尚且つ、バイナリファイルの中の各計測データを抜き出した時のサイズが
@@ -159,7 +159,7 @@ namespace Online_RenveLin
         /// <returns>正しくない場合はfalse、正しい場合でtrue</returns>
         private bool IsValidType(byte[] buf, int readSize)
         {
-            return ((TYPE01_DATA_ID == GatDataType(buf)) && (TYPE01_LENGTH_DATA_PACKET == readSize)) ? true : false;
+            return ((TYPE01_DATA_ID == GetDataType(buf)) && (TYPE01_LENGTH_DATA_PACKET == readSize)) ? true : false;
         }
         /// <summary>
         /// 受信データのシリアル番号が登録されているものかどうかを調べる
@@ -256,18 +256,18 @@ namespace Online_RenveLin
 
             DataView dv = new DataView(copyTable);
             dv.Sort = "SokuteiTime DESC";
-            DateTime timeStump = DateTime.Now;
+            DateTime previousTime = DateTime.Now;
             // In descending order, rows with the same SokuteiTime are adjacent, so only the first
             // of each time is kept. The table is then refilled in ascending order, which
             // KizonCheck, MergeData and TableDataSave rely on.
             foreach (DataRowView dr in dv)
             {
                 // 日付が同じなら登録済みの前パケットと同じものなので省く
-                if (timeStump != ((RENVELINDataSet.TDPHRow)dr.Row).SokuteiTime)
+                if (previousTime != ((RENVELINDataSet.TDPHRow)dr.Row).SokuteiTime)
                 {
                     addTable.ImportRow(dr.Row);
                 }
-                timeStump = ((RENVELINDataSet.TDPHRow)dr.Row).SokuteiTime;
+                previousTime = ((RENVELINDataSet.TDPHRow)dr.Row).SokuteiTime;
             }
 
             DataView dv2 = new DataView(addTable);
@@ -303,7 +303,7 @@ namespace Online_RenveLin
                                   + buf[offset + 4].ToString("X2")
                                   + buf[offset + 3].ToString("X2")
                                   + buf[offset + 2].ToString("X2");
-            BitVector32 time = new BitVector32(System.Convert.ToInt32(timeStr, 16));
+            BitVector32 time = new BitVector32(Convert.ToInt32(timeStr, 16));
             string hms = time[this._timeSection5] + ":" + time[this._timeSection4] + ":" + time[this._timeSection3];
 
             DateTime dt = DateTime.ParseExact(date + " " + hms, "yyyy/M/d H:m:s", null);
@@ -324,9 +324,9 @@ namespace Online_RenveLin
             string dtStr = dt.ToString("yyyyMMdd");
             string dtStrF = dt.ToString("yyyyMMddHHmm");
             string outputDir = Path.Combine(this.SerialPath, dtStr);
-            if (!System.IO.Directory.Exists(outputDir))
+            if (!Directory.Exists(outputDir))
             {
-                System.IO.Directory.CreateDirectory(outputDir);
+                Directory.CreateDirectory(outputDir);
             }
             // The name includes the current time to the second, so each import run adds new files
             // beside older ones for the same block instead of overwriting them.
@@ -356,12 +356,12 @@ namespace Online_RenveLin
         /// <summary>
         /// 取り込みループを実行する
         /// </summary>
-        /// <param name="f">取り込み対象ファイル名の先頭(yyMMdd)</param>
-        private void BinaryRead(string f)
+        /// <param name="filePrefix">取り込み対象ファイル名の先頭(yyMMdd)</param>
+        private void BinaryRead(string filePrefix)
         {
             // Binary files are matched by a yyMMdd name prefix and the .eld extension, then
             // handled in name order.
-            string[] files = Directory.GetFiles(textBox_FolderPath.Text, f + "*.eld");
+            string[] files = Directory.GetFiles(textBox_FolderPath.Text, filePrefix + "*.eld");
 
             if (files.Length > 0)
             {
@@ -445,14 +445,14 @@ namespace Online_RenveLin
             string serial = GetSerial(buf, TYPE01_OFFSET_SERIAL);
             if (IsValidSerial(buf, serial))
             {
-                DateTime dtdt = GetDateTime(buf, TYPE01_OFFSET_DATETIME);
+                DateTime headerTime = GetDateTime(buf, TYPE01_OFFSET_DATETIME);
                 // The header ID is kept in a field, so every data packet that follows, in this
                 // file or a later one, is stamped with it until the next header arrives. Data read
                 // before any header gets null.
-                _headerID     = dtdt.ToString("yyyyMMddHHmmss");
+                _headerID     = headerTime.ToString("yyyyMMddHHmmss");
 
                 RENVELINDataSet.THEADERRow header = dataset_RENVELIN.THEADER.NewTHEADERRow();
-                header.StartTime             = dtdt;
+                header.StartTime             = headerTime;
                 header.SerialNum             = serial;
                 header.HeaderID              = _headerID;
                 header.PHID                  = this._formatRenveLin.HeaderPHID(buf);
@@ -502,12 +502,12 @@ namespace Online_RenveLin
 
             // _nukeList is ascending because KizonCheck fills it second by second, so its first
             // and last entries bound the range.
-            DateTime fastDate = _nukeList[0];
+            DateTime firstDate = _nukeList[0];
             DateTime lastDate = _nukeList[_nukeList.Count - 1];
 
             foreach (RENVELINDataSet.TDPHRow dr in backTable.Rows)
             {
-                if ((fastDate <= dr.SokuteiTime) && (lastDate >= dr.SokuteiTime))
+                if ((firstDate <= dr.SokuteiTime) && (lastDate >= dr.SokuteiTime))
                 {
                     // A row survives only if its time equals a listed missing second exactly,
                     // milliseconds included. All other readings from the file are dropped before
@@ -609,12 +609,12 @@ namespace Online_RenveLin
                 string folderPath = Path.Combine(this.SerialPath, dayFolder);
                 if (Directory.Exists(folderPath))
                 {
-                    string overallPath = Path.Combine(folderPath, "CacheMin.xml");
-                    string summaryPath = Path.Combine(folderPath, "CacheHour.xml");
+                    string cacheMinPath = Path.Combine(folderPath, "CacheMin.xml");
+                    string cacheHourPath = Path.Combine(folderPath, "CacheHour.xml");
 
                     // A day whose folder holds both cache files counts as complete and is skipped.
                     // Otherwise its saved blocks are loaded and checked for missing seconds.
-                    if ((!File.Exists(overallPath)) || (!File.Exists(summaryPath)))
+                    if ((!File.Exists(cacheMinPath)) || (!File.Exists(cacheHourPath)))
                     {
                         this.KizonRead(folderPath);
                         this.KizonCheck(nowDay);
@@ -704,14 +704,14 @@ namespace Online_RenveLin
             // latest readings. Seconds outside that span are always listed as missing, and a day
             // with no saved rows has no span, so every second is listed.
             bool noRows = (0 == dataset_RENVELIN.TDPH.Rows.Count);
-            RENVELINDataSet.TDPHRow fast = noRows ? null : (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[0];
+            RENVELINDataSet.TDPHRow first = noRows ? null : (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[0];
             RENVELINDataSet.TDPHRow last = noRows ? null : (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[dataset_RENVELIN.TDPH.Rows.Count - 1];
 
-            DateTime fastDate = noRows ? DateTime.MaxValue : fast.SokuteiTime;
+            DateTime firstDate = noRows ? DateTime.MaxValue : first.SokuteiTime;
             DateTime lastDate = noRows ? DateTime.MinValue : last.SokuteiTime;
 
             DateTime dtFrom = dt;
-            DateTime dtEnt  = dtFrom.AddDays(1);
+            DateTime dtEnd  = dtFrom.AddDays(1);
 
             bool match = false;
             int inc    = 0;
@@ -720,9 +720,9 @@ namespace Online_RenveLin
             // KizonRead provides. A second is listed as missing unless the row at inc has the same
             // hour, minute and second; the date and milliseconds are not compared. For example,
             // rows only at 12:00:00 and 12:00:01 list the other 86,398 seconds.
-            while (dtEnt > dtFrom)
+            while (dtEnd > dtFrom)
             {
-                if ((fastDate <= dtFrom) && (lastDate >= dtFrom))
+                if ((firstDate <= dtFrom) && (lastDate >= dtFrom))
                 {
                     RENVELINDataSet.TDPHRow dr = (RENVELINDataSet.TDPHRow)dataset_RENVELIN.TDPH.Rows[inc];
                     if (dtFrom.Hour == dr.SokuteiTime.Hour)
