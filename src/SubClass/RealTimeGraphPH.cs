@@ -160,18 +160,18 @@ namespace Online_RenveLin.SubClass
                     // for the selected index. For example, with index 1 and value 50, (50 - 20) *
                     // 2 = 60, so the point is drawn at y = 140. This has to agree with the
                     // alarm-line scaling in _drawGraph.
-                    valPX = (value - 0) * 2;
+                    valPX = (value - LevelRange.PH00_MIN) * 2;
                     break;
                 case 1:
-                    valPX = (value - 20) * 2;
+                    valPX = (value - LevelRange.PH01_MIN) * 2;
                     break;
                 case 2:
-                    valPX = (value - 40) * 2;
+                    valPX = (value - LevelRange.PH02_MIN) * 2;
                     break;
                 // Unknown indexes fall back to the index 0 offset here, while ChangeGraphGuide
                 // falls back to index 1.
                 default:
-                    valPX = (value - 0) * 2;
+                    valPX = (value - LevelRange.PH00_MIN) * 2;
                     break;
             }
 
@@ -224,7 +224,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画
         /// </summary>
-        public void PaintGraphCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintGraphCanvas(PaintEventArgs e)
         {
             // Painting only copies the prepared bitmap, so repaints never redraw the chart.
             e.Graphics.DrawImage(_graphBmp, 0, 0, _graphRect, GraphicsUnit.Pixel);
@@ -233,7 +233,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画
         /// </summary>
-        public void PaintStatusCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintStatusCanvas(PaintEventArgs e)
         {
             e.Graphics.DrawImage(_statusBmp, 0, 0, _statusRect, GraphicsUnit.Pixel);
         }
@@ -241,7 +241,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画 メンテナンス
         /// </summary>
-        public void PaintMaintenanceCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintMaintenanceCanvas(PaintEventArgs e)
         {
             e.Graphics.DrawImage(_maintenanceBmp, 0, 0, _maintenanceRect, GraphicsUnit.Pixel);
         }
@@ -262,16 +262,14 @@ namespace Online_RenveLin.SubClass
             this._colorItem = colorItem;
             this._alarmItem = alarmItem;
 
-            // These sizes are literals but must match GRAPH_PH_WIDTH/HEIGHT and the status and
-            // maintenance constants, because all the drawing code uses those constants.
-            this._graphBmp = new Bitmap(570, 200);
-            this._graphRect = new Rectangle(0, 0, 570, 200);
+            this._graphBmp = new Bitmap(GRAPH_PH_WIDTH, GRAPH_PH_HEIGHT);
+            this._graphRect = new Rectangle(0, 0, GRAPH_PH_WIDTH, GRAPH_PH_HEIGHT);
 
-            this._statusBmp = new Bitmap(570, 3);
-            this._statusRect = new Rectangle(0, 0, 570, 3);
+            this._statusBmp = new Bitmap(STATUS_PH_WIDTH, STATUS_PH_HEIGHT);
+            this._statusRect = new Rectangle(0, 0, STATUS_PH_WIDTH, STATUS_PH_HEIGHT);
 
-            this._maintenanceBmp = new Bitmap(570, 3);
-            this._maintenanceRect = new Rectangle(0, 0, 570, 3);
+            this._maintenanceBmp = new Bitmap(MAINTENANCE_PH_WIDTH, MAINTENANCE_PH_HEIGHT);
+            this._maintenanceRect = new Rectangle(0, 0, MAINTENANCE_PH_WIDTH, MAINTENANCE_PH_HEIGHT);
 
         }
 
