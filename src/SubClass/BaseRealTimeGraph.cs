@@ -55,7 +55,7 @@ namespace Online_RenveLin.SubClass
         protected void GraphBaseLine(Graphics g, int offset, int width, int height, int hStep, int vStep)
         {
             Pen pen = new Pen(Color.Gray, 1.0f);
-            pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+            pen.DashStyle = DashStyle.Dot;
 
             //方眼を描く
             for (int i = 0; i < height; i += vStep)

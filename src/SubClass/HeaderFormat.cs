@@ -68,14 +68,14 @@ namespace Online_RenveLin.SubClass
 
         #region 日時取得のビットフィールド
 
-        private System.Collections.Specialized.BitVector32.Section _dateSection1;  //Section1 : day = 31
-        private System.Collections.Specialized.BitVector32.Section _dateSection2;  //Section2 : month = 12
-        private System.Collections.Specialized.BitVector32.Section _dateSection3;  //Section3 : year = 99
-        private System.Collections.Specialized.BitVector32.Section _timeSection1;  //Section1 : msec = 000
-        private System.Collections.Specialized.BitVector32.Section _timeSection2;  //Section2 : msec = 9
-        private System.Collections.Specialized.BitVector32.Section _timeSection3;  //Section3 : second = 59
-        private System.Collections.Specialized.BitVector32.Section _timeSection4;  //Section4 : minute = 59
-        private System.Collections.Specialized.BitVector32.Section _timeSection5;  //Section5 : hour = 23
+        private BitVector32.Section _dateSection1;  //Section1 : day = 31
+        private BitVector32.Section _dateSection2;  //Section2 : month = 12
+        private BitVector32.Section _dateSection3;  //Section3 : year = 99
+        private BitVector32.Section _timeSection1;  //Section1 : msec = 000
+        private BitVector32.Section _timeSection2;  //Section2 : msec = 9
+        private BitVector32.Section _timeSection3;  //Section3 : second = 59
+        private BitVector32.Section _timeSection4;  //Section4 : minute = 59
+        private BitVector32.Section _timeSection5;  //Section5 : hour = 23
 
         #endregion
 
@@ -301,7 +301,7 @@ namespace Online_RenveLin.SubClass
             string hms = timestamp[_timeSection5] + ":" + timestamp[_timeSection4] + ":" + timestamp[_timeSection3];
 
             // ParseExact throws when a field is out of range, for example month 0 or hour 24.
-            DateTime ret = System.DateTime.ParseExact(ymd + " " + hms, "yyyy/M/d H:m:s", null);
+            DateTime ret = DateTime.ParseExact(ymd + " " + hms, "yyyy/M/d H:m:s", null);
             // The tenths digit becomes milliseconds; 7 gives "700.0", which is 700 ms.
             ret = ret.AddMilliseconds(Double.Parse(timestamp[_timeSection2].ToString() + "00.0"));
 

@@ -211,7 +211,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画
         /// </summary>
-        public void PaintGraphCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintGraphCanvas(PaintEventArgs e)
         {
             e.Graphics.DrawImage(_graphBmp, 0, 0, _graphRect, GraphicsUnit.Pixel);
         }
@@ -219,7 +219,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画 ステータス
         /// </summary>
-        public void PaintStatusCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintStatusCanvas(PaintEventArgs e)
         {
             e.Graphics.DrawImage(_statusBmp, 0, 0, _statusRect, GraphicsUnit.Pixel);
         }
@@ -227,7 +227,7 @@ namespace Online_RenveLin.SubClass
         /// <summary>
         /// 描画 メンテナンス
         /// </summary>
-        public void PaintMaintenanceCanvas(System.Windows.Forms.PaintEventArgs e)
+        public void PaintMaintenanceCanvas(PaintEventArgs e)
         {
             e.Graphics.DrawImage(_maintenanceBmp, 0, 0, _maintenanceRect, GraphicsUnit.Pixel);
         }
