@@ -86,7 +86,7 @@ namespace Online_RenveLin.SubClass
             // other value is treated as a file path.
             if (ConfigClass.WaveFiles == "既定")
             {
-                this._beep = new SoundPlayer(System.IO.Path.Combine(Application.StartupPath, "beep.wav"));
+                this._beep = new SoundPlayer(Path.Combine(Application.StartupPath, "beep.wav"));
             }
             else
             {
@@ -139,7 +139,7 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void _sendTimer_Elapsed(object sender, ElapsedEventArgs e)
+        private void _timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             this._beep.Stop();
             this._timer.Stop();
@@ -165,7 +165,7 @@ namespace Online_RenveLin.SubClass
         /// <param name="e"></param>
         public void Off(object sender, ElapsedEventArgs e)
         {
-            this._sendTimer_Elapsed(sender, e);
+            this._timer_Elapsed(sender, e);
         }
 
         // 音、赤色、黄色を立てる
@@ -253,7 +253,7 @@ namespace Online_RenveLin.SubClass
             this._serialPort = null;
 
             this._timer = new System.Timers.Timer();
-            this._timer.Elapsed += new ElapsedEventHandler(_sendTimer_Elapsed);
+            this._timer.Elapsed += new ElapsedEventHandler(_timer_Elapsed);
             // Default off delay is 5000 ms until Interval is set.
             this._timer.Interval = 5000;
 

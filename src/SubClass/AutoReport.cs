@@ -71,8 +71,8 @@ namespace Online_RenveLin.SubClass {
         string titleBoth = "濁度・ｐＨ測定結果報告書［日報］";
         // 帳票イメージ値の読み込みとデータ表記
         string ymdFolder = _now.ToString("yyyyMMdd");
-        string s1 = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
-        string s2 = Path.Combine(s1, ConfigClass.SerialNum);
+        string genbaFolder = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
+        string serialFolder = Path.Combine(genbaFolder, ConfigClass.SerialNum);
         // （濁度AND（またはRで）ｐＨの場合を想定）
         if (_autoItem.AvgDK && _autoItem.AvgPH) {
           PrintEnzanBoth printObj = new PrintEnzanBoth(_colorItem, _alarmItemPH, _alarmItemDK, _autoItem.PrintDateFlag, _autoItem.Tokki);
@@ -81,7 +81,7 @@ namespace Online_RenveLin.SubClass {
             printObj.StartSetting();
             printObj.TimeAreaAdd(_now, _now, _autoItem.StartTimeStr, _autoItem.EndTimeStr);
             // The second argument is passed as true in all three branches.
-            enz.Load(Path.Combine(s2, ymdFolder), true);
+            enz.Load(Path.Combine(serialFolder, ymdFolder), true);
             printObj.DsPH_01 = enz.DsPH_01;
             printObj.DsPH_10 = enz.DsPH_10;
             printObj.DsPH_60 = enz.DsPH_60;
@@ -101,7 +101,7 @@ namespace Online_RenveLin.SubClass {
           Application.DoEvents();   // 描画されていないとエラーになるので
           // The PDF sits beside the day folder as yyyyMMdd.pdf. A rerun for the same day
           // overwrites it.
-          string path = Path.Combine(s2, _now.ToString("yyyyMMdd") + ".pdf");
+          string path = Path.Combine(serialFolder, _now.ToString("yyyyMMdd") + ".pdf");
           printObj.Report.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, path);
           sendMailWithAttachment(titleBoth, path);
         } else if (_autoItem.AvgDK) {
@@ -110,7 +110,7 @@ namespace Online_RenveLin.SubClass {
             dlg.Show();
             printObj.StartSetting();
             printObj.TimeAreaAdd(_now, _now, _autoItem.StartTimeStr, _autoItem.EndTimeStr);
-            enz.Load(Path.Combine(s2, ymdFolder), true);
+            enz.Load(Path.Combine(serialFolder, ymdFolder), true);
             printObj.Ds01 = enz.DsDK_01;
             printObj.Ds10 = enz.DsDK_10;
             printObj.Ds60 = enz.DsDK_60;
@@ -123,7 +123,7 @@ namespace Online_RenveLin.SubClass {
             printObj.DaySetting(_autoItem.GpMinFlag, _autoItem.ExceptOutOfLimit, _autoItem.ExceptMaintenance, _form.LevelRangeDK, ymdFolder);
           }
           Application.DoEvents();
-          string path = Path.Combine(s2, _now.ToString("yyyyMMdd") + ".pdf");
+          string path = Path.Combine(serialFolder, _now.ToString("yyyyMMdd") + ".pdf");
           printObj.Report.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, path);
           sendMailWithAttachment(titleDK, path);
         } else if (_autoItem.AvgPH) {
@@ -132,7 +132,7 @@ namespace Online_RenveLin.SubClass {
             dlg.Show();
             printObj.StartSetting();
             printObj.TimeAreaAdd(_now, _now, _autoItem.StartTimeStr, _autoItem.EndTimeStr);
-            enz.Load(Path.Combine(s2, ymdFolder), true);
+            enz.Load(Path.Combine(serialFolder, ymdFolder), true);
             printObj.Ds01 = enz.DsPH_01;
             printObj.Ds10 = enz.DsPH_10;
             printObj.Ds60 = enz.DsPH_60;
@@ -145,7 +145,7 @@ namespace Online_RenveLin.SubClass {
             printObj.DaySetting(_autoItem.GpMinFlag, _autoItem.ExceptOutOfLimit, _autoItem.ExceptMaintenance, _form.LevelRangePH, ymdFolder);
           }
           Application.DoEvents();
-          string path = Path.Combine(s2, _now.ToString("yyyyMMdd") + ".pdf");
+          string path = Path.Combine(serialFolder, _now.ToString("yyyyMMdd") + ".pdf");
           printObj.Report.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, path);
           sendMailWithAttachment(titlePH, path);
         }
@@ -189,8 +189,8 @@ namespace Online_RenveLin.SubClass {
     /// </summary>
     public void LoadFromFile() {
       this.initialize();
-      string s1 = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
-      string path = Path.Combine(s1, "AutoSetting.xml");
+      string genbaFolder = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
+      string path = Path.Combine(genbaFolder, "AutoSetting.xml");
       if (File.Exists(path)) {
         using (AutoDataSet ds = new AutoDataSet()) {
           ds.ReadXml(path);
@@ -198,7 +198,7 @@ namespace Online_RenveLin.SubClass {
           // With no TAUTO row, the defaults from initialize stay in effect, but TMAIL addresses
           // are still read.
           if (ds.TAUTO.Rows.Count > 0) {
-            AutoDataSet.TAUTORow row = (ds.TAUTO.Rows[0] as AutoDataSet.TAUTORow);
+            AutoDataSet.TAUTORow row = ds.TAUTO.Rows[0] as AutoDataSet.TAUTORow;
             _autoItem.AutoFlag = row.AutoFlag;
             _autoItem.StartTimeStr = row.StartTime;
             _autoItem.EndTimeStr = row.EndTime;

@@ -76,17 +76,17 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         private bool AnalysisData()
         {
-            bool err = false;
+            bool keepReading = false;
             if (_headerFormat.CheckSum())
             {
                 if (_headerFormat.IsHeader())
                 {
-                    err = HeaderRecord();
+                    keepReading = HeaderRecord();
                 }
                 else if (_headerFormat.IsData())
                 {
                     // Data packets continue the loop only while the form's TaikiFlag is set.
-                    err = _parentForm.TaikiFlag;
+                    keepReading = _parentForm.TaikiFlag;
                     DataRecord();
                 }
                 else if (_headerFormat.IsError())
@@ -94,7 +94,7 @@ namespace Online_RenveLin.SubClass
                     ErrorRecord();
                 }
             }
-            return err;
+            return keepReading;
         }
 
         /// <summary>
@@ -255,9 +255,9 @@ namespace Online_RenveLin.SubClass
 
         private void ErrorRecord()
         {
-            byte Group = _headerFormat.ErrorGroupNumber;
+            byte errorGroup = _headerFormat.ErrorGroupNumber;
             //エラー群番号は０がデフォ
-            if (Group != 0)
+            if (errorGroup != 0)
             {
                 return;
             }

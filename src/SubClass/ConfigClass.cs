@@ -243,17 +243,17 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         private void loadFromFile()
         {
-            string _dirPath = System.IO.Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
+            string dirPath = System.IO.Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
             try
             {
                 // Deleting earlier alarm files first means only the current file name is left to
                 // be read. Errors are swallowed, so a missing or locked folder still lets loading
                 // go on.
-                AssistClass.OldSettingDel(_dirPath, "AlarmSetting*.xml", ConfigClass.AlarmFile);
+                AssistClass.OldSettingDel(dirPath, "AlarmSetting*.xml", ConfigClass.AlarmFile);
             }
             catch { }
 
-            string saveFile = System.IO.Path.Combine(_dirPath, ConfigClass.AlarmFile);
+            string saveFile = System.IO.Path.Combine(dirPath, ConfigClass.AlarmFile);
 
             //ファイルが存在するか
             if (System.IO.File.Exists(saveFile))
@@ -599,13 +599,13 @@ namespace Online_RenveLin.SubClass
         {
             // A missing file leaves the constructor defaults in place. Addresses are appended, so
             // calling this twice on one object repeats them.
-            string _dirPath = System.IO.Path.Combine(System.IO.Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName), "AutoSetting.xml");
+            string filePath = System.IO.Path.Combine(System.IO.Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName), "AutoSetting.xml");
 
-            if (System.IO.File.Exists(_dirPath))
+            if (System.IO.File.Exists(filePath))
             {
                 using (Online_RenveLin.DataSet.AutoDataSet autoDataSet = new Online_RenveLin.DataSet.AutoDataSet())
                 {
-                    autoDataSet.ReadXml(_dirPath);
+                    autoDataSet.ReadXml(filePath);
                     // Only the first TAUTO row is read; with no rows, the flags keep their
                     // defaults but mail addresses are still loaded.
                     if (autoDataSet.TAUTO.Rows.Count > 0)
@@ -696,15 +696,15 @@ namespace Online_RenveLin.SubClass
 
             // Rebuilding from the date plus the hour discards minutes, seconds and milliseconds
             // before the rounded minutes are added back.
-            DateTime strStartTime = firstTime.Date;
-            strStartTime = strStartTime.AddHours(firstTime.Hour);
+            DateTime startTime = firstTime.Date;
+            startTime = startTime.AddHours(firstTime.Hour);
             if (t == 1)
             {
                 // Seconds are always dropped; for example 14:37:05 gives 14:37:00, and an exact
                 // hour stays as it is.
                 if (!(min == 0 && sec == 0))
                 {
-                    strStartTime = strStartTime.AddMinutes(min);
+                    startTime = startTime.AddMinutes(min);
                 }
             }
             else if (t == 10)
@@ -716,27 +716,27 @@ namespace Online_RenveLin.SubClass
                     // 14:00.
                     if (min >= 10 && min <= 19)
                     {
-                        strStartTime = strStartTime.AddMinutes(10);
+                        startTime = startTime.AddMinutes(10);
                     }
                     else if (min >= 20 && min <= 29)
                     {
-                        strStartTime = strStartTime.AddMinutes(20);
+                        startTime = startTime.AddMinutes(20);
                     }
                     else if (min >= 30 && min <= 39)
                     {
-                        strStartTime = strStartTime.AddMinutes(30);
+                        startTime = startTime.AddMinutes(30);
                     }
                     else if (min >= 40 && min <= 49)
                     {
-                        strStartTime = strStartTime.AddMinutes(40);
+                        startTime = startTime.AddMinutes(40);
                     }
                     else if (min >= 50 && min <= 59)
                     {
-                        strStartTime = strStartTime.AddMinutes(50);
+                        startTime = startTime.AddMinutes(50);
                     }
                 }
             }
-            return strStartTime;
+            return startTime;
         }
         #endregion
 
