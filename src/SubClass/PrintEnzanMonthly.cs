@@ -14,22 +14,22 @@ namespace Online_RenveLin.SubClass
         private EnzanDataSet _dsDK_DD;
         private int _countDate;
         private int _countDay;
-        private decimal _AvgPH = 0;
+        private decimal _avgPHSum = 0;
         /// <summary>
         /// Starts at 14.0 so that any first daily minimum at or below it replaces this value.
         /// </summary>
-        private decimal _MinPH = 14.0M;
-        private decimal _MaxPH = 0;
-        private decimal _AvgDK = 0;
+        private decimal _minPH = 14.0M;
+        private decimal _maxPH = 0;
+        private decimal _avgDKSum = 0;
         /// <summary>
         /// Starts at 500.0 so that any first daily minimum at or below it replaces this value.
         /// </summary>
-        private decimal _MinDK = 500.0M;
-        private decimal _MaxDK = 0;
-        private DateTime _MinPHTime = DateTime.MinValue;
-        private DateTime _MaxPHTime = DateTime.MinValue;
-        private DateTime _MinDKTime = DateTime.MinValue;
-        private DateTime _MaxDKTime = DateTime.MinValue;
+        private decimal _minDK = 500.0M;
+        private decimal _maxDK = 0;
+        private DateTime _minPHTime = DateTime.MinValue;
+        private DateTime _maxPHTime = DateTime.MinValue;
+        private DateTime _minDKTime = DateTime.MinValue;
+        private DateTime _maxDKTime = DateTime.MinValue;
         private string _tokki = "";
 
         public Report.ReportMonthly Report
@@ -74,21 +74,21 @@ namespace Online_RenveLin.SubClass
                     {
                         _countDay++;
 
-                        _AvgPH += phRow.Avg;
+                        _avgPHSum += phRow.Avg;
                         decimal temp;
                         // Math.Min plus the inequality test means the time is replaced only on a
                         // strictly lower value; on a tie the earlier day's time is kept.
-                        temp = Math.Min(_MinPH, phRow.Min);
-                        if (_MinPH != temp)
+                        temp = Math.Min(_minPH, phRow.Min);
+                        if (_minPH != temp)
                         {
-                            _MinPH = temp;
-                            _MinPHTime = phRow.MinTime;
+                            _minPH = temp;
+                            _minPHTime = phRow.MinTime;
                         }
-                        temp = Math.Max(_MaxPH, phRow.Max);
-                        if (_MaxPH != temp)
+                        temp = Math.Max(_maxPH, phRow.Max);
+                        if (_maxPH != temp)
                         {
-                            _MaxPH = temp;
-                            _MaxPHTime = phRow.MaxTime;
+                            _maxPH = temp;
+                            _maxPHTime = phRow.MaxTime;
                         }
 
                         row.AvgPH = phRow.Avg;
@@ -98,18 +98,18 @@ namespace Online_RenveLin.SubClass
                         row.MaxPHTime = phRow.MaxTime;
 
 
-                        _AvgDK += dkRow.Avg;
-                        temp = Math.Min(_MinDK, dkRow.Min);
-                        if (_MinDK != temp)
+                        _avgDKSum += dkRow.Avg;
+                        temp = Math.Min(_minDK, dkRow.Min);
+                        if (_minDK != temp)
                         {
-                            _MinDK = temp;
-                            _MinDKTime = dkRow.MinTime;
+                            _minDK = temp;
+                            _minDKTime = dkRow.MinTime;
                         }
-                        temp = Math.Max(_MaxDK, dkRow.Max);
-                        if (_MaxDK != temp)
+                        temp = Math.Max(_maxDK, dkRow.Max);
+                        if (_maxDK != temp)
                         {
-                            _MaxDK = temp;
-                            _MaxDKTime = dkRow.MaxTime;
+                            _maxDK = temp;
+                            _maxDKTime = dkRow.MaxTime;
                         }
 
                         row.AvgDK = dkRow.Avg;
@@ -148,17 +148,17 @@ namespace Online_RenveLin.SubClass
                 ReportMonthlyDataSet.HeaderInfoRow rowInfo = (ReportMonthlyDataSet.HeaderInfoRow)_dsMonthlyReport.HeaderInfo.Rows[i];
                 if (rowInfo.MonthlyID == id && _countDay > 0)
                 {
-                    rowInfo.DayAvgPH = _AvgPH / _countDay;
-                    rowInfo.DayMinPH = _MinPH;
-                    rowInfo.DayMinPHTime = _MinPHTime;
-                    rowInfo.DayMaxPH = _MaxPH;
-                    rowInfo.DayMaxPHTime = _MaxPHTime;
+                    rowInfo.DayAvgPH = _avgPHSum / _countDay;
+                    rowInfo.DayMinPH = _minPH;
+                    rowInfo.DayMinPHTime = _minPHTime;
+                    rowInfo.DayMaxPH = _maxPH;
+                    rowInfo.DayMaxPHTime = _maxPHTime;
 
-                    rowInfo.DayAvgDK = _AvgDK / _countDay;
-                    rowInfo.DayMinDK = _MinDK;
-                    rowInfo.DayMinDKTime = _MinDKTime;
-                    rowInfo.DayMaxDK = _MaxDK;
-                    rowInfo.DayMaxDKTime = _MaxDKTime;
+                    rowInfo.DayAvgDK = _avgDKSum / _countDay;
+                    rowInfo.DayMinDK = _minDK;
+                    rowInfo.DayMinDKTime = _minDKTime;
+                    rowInfo.DayMaxDK = _maxDK;
+                    rowInfo.DayMaxDKTime = _maxDKTime;
 
                     break;
                 }
@@ -218,8 +218,8 @@ namespace Online_RenveLin.SubClass
         public void MonthSetting(string id)
         {
             MonthDataToRow(id);
-            _countDay = 0; _AvgPH = _MaxPH = _AvgDK = _MaxDK = 0; _MinPH = 14.0M; _MinDK = 500.0M;
-            _MinPHTime = _MaxPHTime = _MinDKTime = _MaxDKTime = DateTime.MinValue;
+            _countDay = 0; _avgPHSum = _maxPH = _avgDKSum = _maxDK = 0; _minPH = 14.0M; _minDK = 500.0M;
+            _minPHTime = _maxPHTime = _minDKTime = _maxDKTime = DateTime.MinValue;
             ReportHeaderSetting(_tokki);
         }
 
