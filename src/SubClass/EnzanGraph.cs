@@ -364,11 +364,10 @@ namespace Online_RenveLin.SubClass
         {
             // Decimal keeps 0.4*n exact, so the cast truncates predictably. For example, n = 5
             // gives 2.0 and therefore 2, with no floating-point result just under 2.
-            decimal buf = 0.4M;
+            decimal pixelsPerMinute = 0.4M;
             for (int n = 0; n < 1440; n++)
             {
-                decimal buf2 = buf * n;
-                _xPoints01[n] = (int)buf2;
+                _xPoints01[n] = (int)(pixelsPerMinute * n);
             }
 
             for (int n = 0; n < 144; n++)
@@ -414,14 +413,14 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         private void drawGraph10(int[] yPoints, Pen pen)
         {
-            int preMin = 0;
+            int expectedX = 0;
             int prePoint = -1;
 
             for (int n = 0; n < 144; n++)
             {
                 // This guard only passes while x values keep the 4*n sequence that clearXPoints
                 // sets. It mirrors the check in the marker bars.
-                if (_xPoints10[n] == preMin)
+                if (_xPoints10[n] == expectedX)
                 {
                     if (yPoints[n] != -1)
                     {
@@ -433,7 +432,7 @@ namespace Online_RenveLin.SubClass
                     else
                         prePoint = -1;
                     
-                    preMin += 4;
+                    expectedX += 4;
                 }
             }
         }
@@ -444,12 +443,12 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         private void drawGraph60(int[] yPoints, Pen pen)
         {
-            int preMin = 0;
+            int expectedX = 0;
             int prePoint = -1;
 
             for (int n = 0; n < 24; n++)
             {
-                if (_xPoints60[n] == preMin)
+                if (_xPoints60[n] == expectedX)
                 {
                     if (yPoints[n] != -1)
                     {
@@ -461,7 +460,7 @@ namespace Online_RenveLin.SubClass
                     else
                         prePoint = -1;
 
-                    preMin += 24;
+                    expectedX += 24;
                 }
             }
         }
