@@ -84,17 +84,17 @@ namespace Online_RenveLin.SubClass
 
 
             string key;
-            decimal iVal;
+            decimal labelValue;
             //下限から+20ずつ６つ表示する。
             for (int i = 0; i < 6; ++i)
             {
                 //10で割ることで小数点に変換する
-                iVal = (decimal)(iPH + (i * VIEW_SCAL)) / 10.0M;
+                labelValue = (decimal)(iPH + (i * VIEW_SCAL)) / 10.0M;
 
                 // Keys Text_GraphV00 to Text_GraphV05 must exist in the report layout, or the
                 // lookup fails.
                 key = string.Format("Text_GraphV{0:D2}", i);
-                ((CrystalDecisions.CrystalReports.Engine.TextObject)ReportDefinition.ReportObjects[key]).Text = iVal.ToString("#0.0");
+                ((CrystalDecisions.CrystalReports.Engine.TextObject)ReportDefinition.ReportObjects[key]).Text = labelValue.ToString("#0.0");
             }
         }
         #endregion
