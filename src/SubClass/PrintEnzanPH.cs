@@ -189,8 +189,7 @@ namespace Online_RenveLin.SubClass
         /// <param name="endTime">終了時刻</param> 
         public void TimeAreaAdd(DateTime startDate, DateTime endDate, string startTime, string endTime)
         {
-            DateTime dt; 
-            DateTime qt;
+            DateTime endDateTime;
             for (DateTime ndt = startDate
                 ; ndt <= endDate; ndt = ndt.AddDays(1))
             {
@@ -204,17 +203,16 @@ namespace Online_RenveLin.SubClass
                 if (endTime == "24:00")
                 {
                     
-                    dt = DateTime.ParseExact(date + " " + "23:00", "yyyy/MM/dd HH:mm", null);
-                    qt = dt.AddHours(1);
+                    endDateTime = DateTime.ParseExact(date + " " + "23:00", "yyyy/MM/dd HH:mm", null).AddHours(1);
                 }
                 else
                 {
-                    qt = DateTime.ParseExact(date + " " + endTime, "yyyy/MM/dd HH:mm", null);
+                    endDateTime = DateTime.ParseExact(date + " " + endTime, "yyyy/MM/dd HH:mm", null);
                 }
 
                 // If endTime is not later than startTime, the day gets no hourly rows. Its header
                 // row is still added below.
-                while (qt > sdt)
+                while (endDateTime > sdt)
                 {
                     Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow drow = _dsDaylyReport.Daylys.NewDaylysRow();
                     drow.HourTime = sdt;
@@ -910,7 +908,7 @@ namespace Online_RenveLin.SubClass
 
             // (int) truncates toward zero, so 7.38 becomes 73 tenths before the minimum is
             // subtracted.
-            int wRange = ((int)(dData*10)) - min;//公式ページ「想定されるphデータ5.80～8.80」
+            int wRange = (int)(dData*10) - min;//公式ページ「想定されるphデータ5.80～8.80」
             #region //大きさを制限
             // Clamped to between 0 and 140 tenths. Values below the minimum sit on the bottom
             // line.
@@ -920,11 +918,10 @@ namespace Online_RenveLin.SubClass
             // Worked example: 40 tenths above the minimum gives 40 × 2.5 = 100, so the point is at
             // y = 151. Any value 101 tenths or more above the minimum gives 252 or more, and the
             // check below returns 0, the top edge.
-            decimal am1 = (decimal)wRange * range;
-            int am = (int)am1;
-        if (251 - am < 0) return 0;
-            if (251 - am > 251) return 251;
-            return 251 - am;
+            int yOffset = (int)((decimal)wRange * range);
+        if (251 - yOffset < 0) return 0;
+            if (251 - yOffset > 251) return 251;
+            return 251 - yOffset;
         }
         #region  ■ ToRow 分岐含む　Method
         /// <summary> DataSet から ReportDataSet へ 各データのLINQ
