@@ -849,14 +849,13 @@ namespace Online_RenveLin.SubClass
             }
             // Casting to int truncates toward zero, so fractions below a tenth are dropped before
             // scaling.
-            int dd = (int)(dData * 10) ;
-            decimal ddd = (decimal)dd * ransel ;
-            int dddd = (int)ddd ;
+            int tenths = (int)(dData * 10) ;
+            int yOffset = (int)((decimal)tenths * ransel) ;
             // Values above the scale are pinned to the top (0). Negative values give more than 251
             // and are pinned to the bottom (251).
-            if(251 - dddd < 0) { return 0 ; }
-            if(251 - dddd > 251) { return 251 ; }
-            return 251 - dddd ;
+            if(251 - yOffset < 0) { return 0 ; }
+            if(251 - yOffset > 251) { return 251 ; }
+            return 251 - yOffset ;
         }
 
         //表切替メソッド
