@@ -42,12 +42,12 @@ namespace Online_RenveLin.UserControls
         /// <summary>
         /// グラフをコントロールする演算クラス
         /// </summary>
-        private SubClass.EnzanGraph _enzanGraph;
+        private EnzanGraph _enzanGraph;
 
         /// <summary>
         /// グラフを表示するクラスのプロパティ
         /// </summary>
-        public SubClass.EnzanGraph Graph
+        public EnzanGraph Graph
         {
             get { return _enzanGraph; }
             set { _enzanGraph = value; }
@@ -64,7 +64,7 @@ namespace Online_RenveLin.UserControls
         public EnzanGpPHControl()
         {
             InitializeComponent();
-            this._enzanGraph = new SubClass.EnzanGraph();
+            this._enzanGraph = new EnzanGraph();
             // The cursor starts locked, and a left click unlocks it.
             this._lineLock = true;
             // The default is ten-minute mode, so _linePt starts at the matching 4.
@@ -408,7 +408,7 @@ namespace Online_RenveLin.UserControls
             // the 10-minute entries hold the following day's date. Every reader compares only Hour
             // and Minute, so the date part is never used.
             DateTime dt = DateTime.Today;
-            DateTime dtK = DateTime.Today;
+            DateTime dtH = DateTime.Today;
             //1分
             for (int i = 0; i < 1440; i++)
             {
@@ -424,8 +424,8 @@ namespace Online_RenveLin.UserControls
             //1時間
             for (int i = 0; i < 24; i++)
             {
-                _baseTimesH[i] = dtK;
-                dtK = dtK.AddHours(1);
+                _baseTimesH[i] = dtH;
+                dtH = dtH.AddHours(1);
             }
         }
         
@@ -646,18 +646,18 @@ namespace Online_RenveLin.UserControls
                         {
                             if (_enzanGraph.Ds01.L.Rows.Count > 0)
                             {
-                                decimal kari1;
-                                decimal kari2;
+                                decimal pixelsPerMinute;
+                                decimal minuteSlot;
                                 // A day of 1440 minutes across 576 px is 2.5 minutes per pixel, so
                                 // the minute slot is nX / 0.4, truncated. Example: nX 288 gives
                                 // slot 720, which is 12:00.
-                                kari1 = 0.4m;
-                                kari2 = nX / kari1;
+                                pixelsPerMinute = 0.4m;
+                                minuteSlot = nX / pixelsPerMinute;
                                 // Only the slot's hour and minute are added to the selected date,
                                 // because the date held in the base-time arrays is not the
                                 // selected day.
-                                dt = dt.AddHours(_baseTimes01[(int)kari2].Hour);
-                                dt = dt.AddMinutes(_baseTimes01[(int)kari2].Minute);
+                                dt = dt.AddHours(_baseTimes01[(int)minuteSlot].Hour);
+                                dt = dt.AddMinutes(_baseTimes01[(int)minuteSlot].Minute);
                             }
                         }
                         else if (_enzanType == 10)
@@ -689,12 +689,12 @@ namespace Online_RenveLin.UserControls
                         {
                             if (_enzanGraph.Ds01.ALL.Rows.Count > 0)
                             {
-                                decimal kari1;
-                                decimal kari2;
-                                kari1 = 0.4m;
-                                kari2 = nX / kari1;
-                                dt = dt.AddHours(_baseTimes01[(int)kari2].Hour);
-                                dt = dt.AddMinutes(_baseTimes01[(int)kari2].Minute);
+                                decimal pixelsPerMinute;
+                                decimal minuteSlot;
+                                pixelsPerMinute = 0.4m;
+                                minuteSlot = nX / pixelsPerMinute;
+                                dt = dt.AddHours(_baseTimes01[(int)minuteSlot].Hour);
+                                dt = dt.AddMinutes(_baseTimes01[(int)minuteSlot].Minute);
                             }
                         }
                         else if (_enzanType == 10)
