@@ -13,7 +13,7 @@ namespace Online_RenveLin.UserControls
     /// <summary>
     /// DKの瞬時値グラフ表示と帳票表示を管理する
     /// </summary>
-    public class MomentGpDKControl : System.Windows.Forms.UserControl
+    public class MomentGpDKControl : UserControl
     {
         private SubClass.MomentGraph _momentGraph = new SubClass.MomentGraph();
 
@@ -266,8 +266,8 @@ namespace Online_RenveLin.UserControls
                     //リスト表示の１件目のHeaderIDを探す
                     if (_ds.TDPH.DefaultView.Count > 0)
                     {
-                        var tDpHrow = (DataSet.RENVELINDataSet.TDPHRow)_ds.TDPH.DefaultView[0].Row;
-                        headerId = tDpHrow.HeaderID;
+                        var row = (RENVELINDataSet.TDPHRow)_ds.TDPH.DefaultView[0].Row;
+                        headerId = row.HeaderID;
                     }
 
                     HeaderView(headerId);
@@ -502,8 +502,7 @@ namespace Online_RenveLin.UserControls
         {
             if (dData != _ParaMinus)
             {
-                decimal decim = (decimal)dData;
-                int nYdataInt = (int)decim;
+                int nYdataInt = (int)dData;
 
                 if (_mMax <= nYdataInt)
                 {
@@ -518,17 +517,17 @@ namespace Online_RenveLin.UserControls
                     switch (_levelRange)
                     {
                         case 0:
-                            return panel_Graph.Height - 1 - (int)((nYdataInt) * 2);
+                            return panel_Graph.Height - 1 - nYdataInt * 2;
                         case 1:
-                            return panel_Graph.Height - 1 - (int)((nYdataInt) / 5 * 2);
+                            return panel_Graph.Height - 1 - nYdataInt / 5 * 2;
                         default:
-                            return panel_Graph.Height - 1 - (int)((nYdataInt) * 2);
+                            return panel_Graph.Height - 1 - nYdataInt * 2;
                     }
                 }
             }
             else
             {
-                return (int)_ParaMinus;
+                return _ParaMinus;
             }
         }
         #endregion
@@ -877,7 +876,7 @@ namespace Online_RenveLin.UserControls
             button_OutputCSV.Enabled = false;
             try
             {
-                using (var sfd = new System.Windows.Forms.SaveFileDialog())
+                using (var sfd = new SaveFileDialog())
                 {
                     sfd.Title = "瞬時値のCSV出力";
                     sfd.InitialDirectory = "C:\\";
@@ -887,7 +886,7 @@ namespace Online_RenveLin.UserControls
                     sfd.AddExtension = true;
                     sfd.ValidateNames = true;
 
-                    if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    if (sfd.ShowDialog() == DialogResult.OK)
                     {
                         StringBuilder strBuild = new StringBuilder();
                         strBuild.Append("測定時間,");
@@ -915,7 +914,7 @@ namespace Online_RenveLin.UserControls
                         }
                         finally
                         {
-                            if (sw != null) { ((IDisposable)sw).Dispose(); }
+                            if (sw != null) { sw.Dispose(); }
                         }
                     }
                 }
@@ -940,7 +939,7 @@ namespace Online_RenveLin.UserControls
                 {
                     //★処理中ダイアログ表示
                     progressDialog.Show();
-                    using (var ms = new System.IO.MemoryStream())
+                    using (var ms = new MemoryStream())
                     {
                         // The graph bitmap is copied through a stream, so the cursor line drawn
                         // next goes onto the copy and not onto the bitmap shown on screen.

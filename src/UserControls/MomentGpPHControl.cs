@@ -307,7 +307,7 @@ namespace Online_RenveLin.UserControls
                 if (_typeId == 2)
                     target = locX / 2;
                 else
-                    target = (int)locX;
+                    target = locX;
 
 
                 if (target < _momentGraph.YPoints.Length)
