@@ -35,7 +35,7 @@ namespace Online_RenveLin
         public AutoForm()
         {
             InitializeComponent();
-            Initialize();
+            _initialize();
         }
 
         #endregion
@@ -47,7 +47,7 @@ namespace Online_RenveLin
         /// <summary>
         /// 初期化
         /// </summary>
-        private void Initialize()
+        private void _initialize()
         {
             _genbaPath = Path.Combine(ConfigClass.SaveFolder, ConfigClass.GenbaName);
             _serialPath = Path.Combine(_genbaPath, ConfigClass.SerialNum);
