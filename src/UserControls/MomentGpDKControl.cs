@@ -15,15 +15,15 @@ namespace Online_RenveLin.UserControls
     /// </summary>
     public class MomentGpDKControl : UserControl
     {
-        private SubClass.MomentGraph _momentGraph = new SubClass.MomentGraph();
+        private MomentGraph _momentGraph = new MomentGraph();
 
-        private DataSet.RENVELINDataSet _ds;
+        private RENVELINDataSet _ds;
         private DateTime _selectDt;
         private byte _typeId;
         private DateTime _targetTime;
         private bool _lineLock;
-        private SubClass.ColorItem _colorItem;
-        private SubClass.AlarmItem _alarmItem;
+        private ColorItem _colorItem;
+        private AlarmItem _alarmItem;
         private DateTime _startDateTime;
         private DateTime _endDateTime;
         /// <summary>
@@ -47,7 +47,7 @@ namespace Online_RenveLin.UserControls
             _enzanRangeExceptMaintenance = true;
         }
 
-        public DataSet.RENVELINDataSet GpSource
+        public RENVELINDataSet GpSource
         {           
             set { _ds = value; }
         }
@@ -64,7 +64,7 @@ namespace Online_RenveLin.UserControls
         /// <summary>
         /// 色セットを取得または設定します。
         /// </summary>
-        public SubClass.ColorItem ColorItem
+        public ColorItem ColorItem
         {
             get { return _colorItem; }
             set { _colorItem = value; }
@@ -73,7 +73,7 @@ namespace Online_RenveLin.UserControls
         /// <summary>
         /// アラームセットを取得または設定します。
         /// </summary>
-        public SubClass.AlarmItem AlarmItem
+        public AlarmItem AlarmItem
         {
             get { return _alarmItem; }
             set { _alarmItem = value; }
@@ -226,34 +226,34 @@ namespace Online_RenveLin.UserControls
         {
             if (_ds.TDPH.Rows.Count > 0)
             {
-                int selectLineLong = label_CurrentLine.Location.X;
-                int longPara;
+                int locX = label_CurrentLine.Location.X;
+                int target;
 
                 if (_typeId == View5Min)
                 {
-                    longPara = selectLineLong / 2;
+                    target = locX / 2;
                 }
                 else
                 {
-                    longPara = selectLineLong;
+                    target = locX;
                 }
 
-                if (longPara < _momentGraph.YPoints.Length)
+                if (target < _momentGraph.YPoints.Length)
                 {
-                    _targetTime = _momentGraph.YPoints[longPara].StTime;
-                    label_StartTime.Text = _momentGraph.YPoints[longPara].StTime.ToString("T");
-                    _startDateTime = _momentGraph.YPoints[longPara].StTime;
+                    _targetTime = _momentGraph.YPoints[target].StTime;
+                    label_StartTime.Text = _momentGraph.YPoints[target].StTime.ToString("T");
+                    _startDateTime = _momentGraph.YPoints[target].StTime;
 
                     if (_typeId != View5Min)
                     {
-                        label_EndTime.Text = _momentGraph.YPoints[longPara].EdTime.ToString("T");
+                        label_EndTime.Text = _momentGraph.YPoints[target].EdTime.ToString("T");
 
-                        _ds.TDPH.DefaultView.RowFilter = GetQuery(longPara);
-                        _endDateTime = _momentGraph.YPoints[longPara].EdTime;
+                        _ds.TDPH.DefaultView.RowFilter = GetQuery(target);
+                        _endDateTime = _momentGraph.YPoints[target].EdTime;
                     }
                     else
                     {
-                        _ds.TDPH.DefaultView.RowFilter = GetQuery(longPara);
+                        _ds.TDPH.DefaultView.RowFilter = GetQuery(target);
                         // A 5-minute slot is one second, so start and end are the same and the
                         // printed range is that second.
                         _endDateTime = _startDateTime;
@@ -283,7 +283,7 @@ namespace Online_RenveLin.UserControls
         {
             if (id != null)
             {
-                foreach (DataSet.RENVELINDataSet.THEADERRow row in _ds.THEADER.Rows)
+                foreach (RENVELINDataSet.THEADERRow row in _ds.THEADER.Rows)
                 {
                     if (id == row.HeaderID)
                     {
@@ -318,7 +318,7 @@ namespace Online_RenveLin.UserControls
 
             // Centre of the 600-pixel graph. In the hour and 5-minute views this is where
             // _targetTime falls.
-            label_CurrentLine.Location = new System.Drawing.Point(300, 0);
+            label_CurrentLine.Location = new Point(300, 0);
             MouseOverView();
         }
 
@@ -339,7 +339,7 @@ namespace Online_RenveLin.UserControls
                 GraphView(_enzanRangeOutOfLimit, _enzanRangeExceptMaintenance);
                 GridSet();
 
-                label_CurrentLine.Location = new System.Drawing.Point(300, 0);
+                label_CurrentLine.Location = new Point(300, 0);
                 MouseOverView();
             }
         }
@@ -361,7 +361,7 @@ namespace Online_RenveLin.UserControls
                 GraphView(_enzanRangeOutOfLimit, _enzanRangeExceptMaintenance);
                 GridSet();
 
-                label_CurrentLine.Location = new System.Drawing.Point(300, 0);
+                label_CurrentLine.Location = new Point(300, 0);
                 MouseOverView();
             }
         }
@@ -395,7 +395,7 @@ namespace Online_RenveLin.UserControls
             GraphView(_enzanRangeOutOfLimit, _enzanRangeExceptMaintenance);
             GridSet();
 
-            label_CurrentLine.Location = new System.Drawing.Point(300, 0);
+            label_CurrentLine.Location = new Point(300, 0);
             MouseOverView();
         }
 
@@ -426,7 +426,7 @@ namespace Online_RenveLin.UserControls
             GraphView(_enzanRangeOutOfLimit, _enzanRangeExceptMaintenance);
             GridSet();
 
-            label_CurrentLine.Location = new System.Drawing.Point(300, 0);
+            label_CurrentLine.Location = new Point(300, 0);
             MouseOverView();
         }
 
@@ -441,7 +441,7 @@ namespace Online_RenveLin.UserControls
                 // Keeps the cursor within the 600 slots (x 0–599) of the 601-px panel.
                 if (e.X < 600)
                 {
-                    label_CurrentLine.Location = new System.Drawing.Point(e.X, 0);
+                    label_CurrentLine.Location = new Point(e.X, 0);
                     timer.Start();
                 }
             }
@@ -593,57 +593,57 @@ namespace Online_RenveLin.UserControls
         /// </summary>
         private void YPoints24HourDataGet()
         {
-            DateTime ten24MinSt = _selectDt.Date;
-            DateTime ten24MinEd = ten24MinSt.AddSeconds(143);
+            DateTime stTime = _selectDt.Date;
+            DateTime edTime = stTime.AddSeconds(143);
 
             int momentIndex = 0;   //_momentGraphの代わり
 
-            int InputDataGridIndex = 0;
-            decimal oldeyMin = 500.0M;
-            decimal oldeyMax = 0.0M;
+            int dataCount = 0;
+            decimal min = 500.0M;
+            decimal max = 0.0M;
 
             while (momentIndex < 600)
             {
                 //'値の解析データを取得する
                 RENVELINDataSet.TDPHRow row = null;
 
-                if (InputDataGridIndex < _ds.TDPH.Rows.Count)
+                if (dataCount < _ds.TDPH.Rows.Count)
                 {
-                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[InputDataGridIndex];
+                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[dataCount];
                 }
 
                 // A row inside the bucket only widens its min and max. The bucket is written when
                 // the first later row, or the end of the table, is reached.
-                if (row != null && row.SokuteiTime >= ten24MinSt && row.SokuteiTime <= ten24MinEd)//测量结果表的时间在当前刻度分段内
+                if (row != null && row.SokuteiTime >= stTime && row.SokuteiTime <= edTime)//测量结果表的时间在当前刻度分段内
                 {
                     //'残塩計の分析値を取得
                     if (row.DK != _ParaMinus && _valid(row))
                     {
-                        oldeyMax = Math.Max(oldeyMax, (decimal)row.DK);
-                        oldeyMin = Math.Min(oldeyMin, (decimal)row.DK);
+                        max = Math.Max(max, (decimal)row.DK);
+                        min = Math.Min(min, (decimal)row.DK);
                     }
-                    InputDataGridIndex++;
+                    dataCount++;
                 }
                 else                                                                           //测量结果表的时间不再当前刻度分段内
                 {
                     // 0 and 500 are the empty markers. A bucket with no accepted reading keeps the
                     // Max and Min that DataViewClear reset before this redraw.
-                    if (oldeyMax > 0.0M)
+                    if (max > 0.0M)
                     {
-                        _momentGraph.YPoints[momentIndex].Max = DataToPointDK(oldeyMax);
+                        _momentGraph.YPoints[momentIndex].Max = DataToPointDK(max);
                     }
 
-                    if (oldeyMin < 500.0M)
+                    if (min < 500.0M)
                     {
-                        _momentGraph.YPoints[momentIndex].Min = DataToPointDK(oldeyMin);
+                        _momentGraph.YPoints[momentIndex].Min = DataToPointDK(min);
                     }
-                    _momentGraph.YPoints[momentIndex].StTime = ten24MinSt;
-                    _momentGraph.YPoints[momentIndex].EdTime = ten24MinEd;
+                    _momentGraph.YPoints[momentIndex].StTime = stTime;
+                    _momentGraph.YPoints[momentIndex].EdTime = edTime;
 
-                    oldeyMin = 500.0M;
-                    oldeyMax = 0.0M;
-                    ten24MinSt = ten24MinEd.AddSeconds(1);
-                    ten24MinEd = ten24MinSt.AddSeconds(143);
+                    min = 500.0M;
+                    max = 0.0M;
+                    stTime = edTime.AddSeconds(1);
+                    edTime = stTime.AddSeconds(143);
                     momentIndex++;
                 }
             }
@@ -673,36 +673,36 @@ namespace Online_RenveLin.UserControls
             }
 
             DateTime oneHourEd = oneHourSt.AddHours(1).AddSeconds(-1);     //'stからstの1時間後-1秒まで
-            DateTime sugarHourSt = oneHourSt;                              //'MSUGｰ時刻
-            DateTime sugarHourEd = oneHourSt.AddSeconds(5);                //'MSUGｰ時刻
+            DateTime time = oneHourSt;                              //'MSUGｰ時刻
+            DateTime next = oneHourSt.AddSeconds(5);                //'MSUGｰ時刻
 
-            int dygysIndex;
-            int InputDataGridIndex;
-            decimal oldeyMin;
-            decimal oldeyMax;
+            int counter;
+            int dataCount;
+            decimal min;
+            decimal max;
 
-            for (dygysIndex = 0; dygysIndex < 600; dygysIndex++)
+            for (counter = 0; counter < 600; counter++)
             {
-                _momentGraph.YPoints[dygysIndex].StTime = sugarHourSt;
-                _momentGraph.YPoints[dygysIndex].EdTime = sugarHourEd;
+                _momentGraph.YPoints[counter].StTime = time;
+                _momentGraph.YPoints[counter].EdTime = next;
 
-                sugarHourSt = sugarHourEd.AddSeconds(1);
-                sugarHourEd = sugarHourSt.AddSeconds(5);                
+                time = next.AddSeconds(1);
+                next = time.AddSeconds(5);                
             }
 
-            dygysIndex = 0;
-            InputDataGridIndex = 0;
-            oldeyMin = 500.0M;
-            oldeyMax = 0.0M;
+            counter = 0;
+            dataCount = 0;
+            min = 500.0M;
+            max = 0.0M;
 
-            while (dygysIndex < 600)
+            while (counter < 600)
             {
                 //'値の解析データを取得する
                 RENVELINDataSet.TDPHRow row = null;
 
-                if (InputDataGridIndex < _ds.TDPH.Rows.Count)
+                if (dataCount < _ds.TDPH.Rows.Count)
                 {
-                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[InputDataGridIndex];
+                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[dataCount];
                 }
 
                 // A row outside the hour ends the scan if it is later and is skipped if it is
@@ -711,34 +711,34 @@ namespace Online_RenveLin.UserControls
                 // slot is closed in turn.
                 if (row == null || row.SokuteiTime >= oneHourSt && row.SokuteiTime <= oneHourEd)//测量结果表的时间在当前刻度分段内
                 {
-                    if (row != null && (row.SokuteiTime >= _momentGraph.YPoints[dygysIndex].StTime && row.SokuteiTime <= _momentGraph.YPoints[dygysIndex].EdTime)) //测量结果表的时间在当前刻度分段内
+                    if (row != null && (row.SokuteiTime >= _momentGraph.YPoints[counter].StTime && row.SokuteiTime <= _momentGraph.YPoints[counter].EdTime)) //测量结果表的时间在当前刻度分段内
                     {
                         //'残塩計の分析値を取得
                         if (row.DK != _ParaMinus && _valid(row))
                         {
-                            oldeyMax = Math.Max(oldeyMax, (decimal)row.DK);
-                            oldeyMin = Math.Min(oldeyMin, (decimal)row.DK);
+                            max = Math.Max(max, (decimal)row.DK);
+                            min = Math.Min(min, (decimal)row.DK);
                         }
-                        InputDataGridIndex++;
+                        dataCount++;
                     }
                     else                                                                           //测量结果表的时间不再当前刻度分段内
                     {
-                        if (oldeyMax > 0.0M)
+                        if (max > 0.0M)
                         {
-                            _momentGraph.YPoints[dygysIndex].Max = DataToPointDK(oldeyMax);
+                            _momentGraph.YPoints[counter].Max = DataToPointDK(max);
                         }
 
-                        if (oldeyMin < 500.0M)
+                        if (min < 500.0M)
                         {
-                            _momentGraph.YPoints[dygysIndex].Min = DataToPointDK(oldeyMin);
+                            _momentGraph.YPoints[counter].Min = DataToPointDK(min);
                         }
 
-                        oldeyMin = 500.0M;
-                        oldeyMax = 0.0M;
-                        dygysIndex++;
+                        min = 500.0M;
+                        max = 0.0M;
+                        counter++;
 
                         //'表を上から探してみつからないとき
-                        if (InputDataGridIndex > _ds.TDPH.Rows.Count)
+                        if (dataCount > _ds.TDPH.Rows.Count)
                         {
                             return;
                         }
@@ -753,7 +753,7 @@ namespace Online_RenveLin.UserControls
                     //› 表示範囲＜ – 次のDBへ移行する
                     else
                     {
-                        InputDataGridIndex++;
+                        dataCount++;
                     }
                 }
             }
@@ -786,48 +786,48 @@ namespace Online_RenveLin.UserControls
 
             DateTime fiveMinEd = fiveMinSt.AddMinutes(5).AddSeconds(-1);   //'stからstの5分後-1秒まで
 
-            int dygysIndex = 0;
-            int InputDataGridIndex = 0;
-            DateTime sugarSecSt = fiveMinSt;                          //'MSUGｰ時刻
+            int counter = 0;
+            int dataCount = 0;
+            DateTime time = fiveMinSt;                          //'MSUGｰ時刻
 
-            for (dygysIndex = 0; dygysIndex < 300; dygysIndex++)
+            for (counter = 0; counter < 300; counter++)
             {
-                _momentGraph.YPoints[dygysIndex].StTime = sugarSecSt;
-                sugarSecSt = sugarSecSt.AddSeconds(1);
+                _momentGraph.YPoints[counter].StTime = time;
+                time = time.AddSeconds(1);
             }
 
-            dygysIndex = 0;
-            InputDataGridIndex = 0;
+            counter = 0;
+            dataCount = 0;
 
-            while (dygysIndex < 300)
+            while (counter < 300)
             {
                 //'値の解析データを取得する
                 RENVELINDataSet.TDPHRow row = null;
 
-                if (InputDataGridIndex < _ds.TDPH.Rows.Count)
+                if (dataCount < _ds.TDPH.Rows.Count)
                 {
-                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[InputDataGridIndex];
+                    row = (RENVELINDataSet.TDPHRow)_ds.TDPH.Rows[dataCount];
                 }
 
-                if (row != null && row.SokuteiTime == _momentGraph.YPoints[dygysIndex].StTime)//测量结果表的时间在当前刻度段内
+                if (row != null && row.SokuteiTime == _momentGraph.YPoints[counter].StTime)//测量结果表的时间在当前刻度段内
                 {
                     //'残塩計の分析値を取得
                     if (row.DK != _ParaMinus && _valid(row))
                     {
-                        _momentGraph.YPoints[dygysIndex].Max = DataToPointDK(row.DK);
+                        _momentGraph.YPoints[counter].Max = DataToPointDK(row.DK);
                     }
-                    dygysIndex++;
-                    InputDataGridIndex++;
+                    counter++;
+                    dataCount++;
                 }
                 else if (row != null) //测量结果表的时间不再当前刻度段内
                 {
-                    if (row.SokuteiTime > _momentGraph.YPoints[dygysIndex].StTime)
+                    if (row.SokuteiTime > _momentGraph.YPoints[counter].StTime)
                     {
-                        dygysIndex++;
+                        counter++;
                     }
                     else if (row.SokuteiTime < fiveMinEd)
                     {
-                        InputDataGridIndex++;
+                        dataCount++;
                     }
                 }
                 else
@@ -932,7 +932,7 @@ namespace Online_RenveLin.UserControls
             try
             {
                 //今回の条件データ作成
-                var print = new SubClass.PrintMomentDK();
+                var print = new PrintMomentDK();
 
                 DataRow[] row = null;
                 using (var progressDialog = new ProgressDialog())
