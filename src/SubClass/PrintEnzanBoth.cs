@@ -206,16 +206,16 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.ALLRow row = (EnzanDataSet.ALLRow)_ph.DsDD.ALL.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
                     // The header row is found by DaylyID, the yyyyMMdd string written in
                     // TimeAreaAdd. Only the first header with this id is filled.
-                    if (draw.DaylyID == id)
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -228,14 +228,14 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.ALLRow row = (EnzanDataSet.ALLRow)_dk.DsDD.ALL.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
                     }
                 }
@@ -327,14 +327,14 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.LRow row = (EnzanDataSet.LRow)_ph.DsDD.L.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -347,14 +347,14 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.LRow row = (EnzanDataSet.LRow)_dk.DsDD.L.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
 
                     }
@@ -441,14 +441,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -463,14 +463,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
 
                     }
@@ -555,14 +555,14 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.LMRow row = (EnzanDataSet.LMRow)_ph.DsDD.LM.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -575,14 +575,14 @@ namespace Online_RenveLin.SubClass
                 EnzanDataSet.LMRow row = (EnzanDataSet.LMRow)_dk.DsDD.LM.Rows[0];
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
                     }
                 }
@@ -669,14 +669,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -691,14 +691,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
 
                     }
@@ -784,14 +784,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgPH = row.Avg;
-                        draw.DayMinPH = row.Min;
-                        draw.DayMinPHTime = row.MinTime;
-                        draw.DayMaxPH = row.Max;
-                        draw.DayMaxPHTime = row.MaxTime;
+                        headerInfoRow.DayAvgPH = row.Avg;
+                        headerInfoRow.DayMinPH = row.Min;
+                        headerInfoRow.DayMinPHTime = row.MinTime;
+                        headerInfoRow.DayMaxPH = row.Max;
+                        headerInfoRow.DayMaxPHTime = row.MaxTime;
                         break;
                     }
                 }
@@ -806,14 +806,14 @@ namespace Online_RenveLin.SubClass
                 //日計行作成
                 for (int i = 0; i < _dsDaylyReport.HeaderInfo.Rows.Count; i++)
                 {
-                    ReportDaylyDataSet.HeaderInfoRow draw = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
-                    if (draw.DaylyID == id)
+                    ReportDaylyDataSet.HeaderInfoRow headerInfoRow = (ReportDaylyDataSet.HeaderInfoRow)_dsDaylyReport.HeaderInfo.Rows[i];
+                    if (headerInfoRow.DaylyID == id)
                     {
-                        draw.DayAvgDK = row.Avg;
-                        draw.DayMinDK = row.Min;
-                        draw.DayMinDKTime = row.MinTime;
-                        draw.DayMaxDK = row.Max;
-                        draw.DayMaxDKTime = row.MaxTime;
+                        headerInfoRow.DayAvgDK = row.Avg;
+                        headerInfoRow.DayMinDK = row.Min;
+                        headerInfoRow.DayMinDKTime = row.MinTime;
+                        headerInfoRow.DayMaxDK = row.Max;
+                        headerInfoRow.DayMaxDKTime = row.MaxTime;
                         break;
 
                     }

@@ -291,23 +291,23 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.ALLRow rp in _ds60.ALL.Rows)
+            foreach(EnzanDataSet.ALLRow drow in _ds60.ALL.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         // Moves past the filled row so the next result starts at the row after it.
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -346,22 +346,22 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.LRow rp in _ds60.L.Rows)
+            foreach(EnzanDataSet.LRow drow in _ds60.L.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -400,22 +400,22 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.MRow rp in _ds60.M.Rows)
+            foreach(EnzanDataSet.MRow drow in _ds60.M.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -454,22 +454,22 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.LMRow rp in _ds60.LM.Rows)
+            foreach(EnzanDataSet.LMRow drow in _ds60.LM.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -508,22 +508,22 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.LLRow rp in _ds60.LL.Rows)
+            foreach(EnzanDataSet.LLRow drow in _ds60.LL.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -562,22 +562,22 @@ namespace Online_RenveLin.SubClass
             int index = 0 ;
             ReportDaylyDataSet.DaylysRow daylysRow;
 
-            foreach(EnzanDataSet.LLMRow rp in _ds60.LLM.Rows)
+            foreach(EnzanDataSet.LLMRow drow in _ds60.LLM.Rows)
             {
                 for(; index < _dsDaylyReport.Daylys.Rows.Count ; index++)
                 {
                     daylysRow = (ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[index];
-                    if(daylysRow.HourTime == rp.StartTime)
+                    if(daylysRow.HourTime == drow.StartTime)
                     {
-                        daylysRow.HAvgDK = rp.Avg ;
-                        daylysRow.HMinDK = rp.Min ;
-                        daylysRow.HMinDKTime = rp.MinTime ;
-                        daylysRow.HMaxDK = rp.Max ;
-                        daylysRow.HMaxDKTime = rp.MaxTime ;
+                        daylysRow.HAvgDK = drow.Avg ;
+                        daylysRow.HMinDK = drow.Min ;
+                        daylysRow.HMinDKTime = drow.MinTime ;
+                        daylysRow.HMaxDK = drow.Max ;
+                        daylysRow.HMaxDKTime = drow.MaxTime ;
                         index++;
                         break ;
                     }
-                    else if(daylysRow.HourTime < rp.StartTime) { continue ; }
+                    else if(daylysRow.HourTime < drow.StartTime) { continue ; }
                     else { break ; }
                 }
             }
@@ -591,11 +591,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.ALLRow rp in _ds01.ALL.Rows)
+            foreach(EnzanDataSet.ALLRow drow in _ds01.ALL.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -603,11 +603,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01L(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LRow rp in _ds01.L.Rows)
+            foreach(EnzanDataSet.LRow drow in _ds01.L.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -615,11 +615,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01M(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.MRow rp in _ds01.M.Rows)
+            foreach(EnzanDataSet.MRow drow in _ds01.M.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -627,11 +627,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01LM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LMRow rp in _ds01.LM.Rows)
+            foreach(EnzanDataSet.LMRow drow in _ds01.LM.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -639,11 +639,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01LL(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLRow rp in _ds01.LL.Rows)
+            foreach(EnzanDataSet.LLRow drow in _ds01.LL.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -651,11 +651,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet01LLM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLMRow rp in _ds01.LLM.Rows)
+            foreach(EnzanDataSet.LLMRow drow in _ds01.LLM.Rows)
             {
                 for(; index < 1440 ; index++)
                 {
-                    if(YPointSet01(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet01(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -667,11 +667,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.ALLRow rp in _ds10.ALL.Rows)
+            foreach(EnzanDataSet.ALLRow drow in _ds10.ALL.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -679,11 +679,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10L(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LRow rp in _ds10.L.Rows)
+            foreach(EnzanDataSet.LRow drow in _ds10.L.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -691,11 +691,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10M(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.MRow rp in _ds10.M.Rows)
+            foreach(EnzanDataSet.MRow drow in _ds10.M.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -703,11 +703,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10LM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LMRow rp in _ds10.LM.Rows)
+            foreach(EnzanDataSet.LMRow drow in _ds10.LM.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -715,11 +715,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10LL(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLRow rp in _ds10.LL.Rows)
+            foreach(EnzanDataSet.LLRow drow in _ds10.LL.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -727,11 +727,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet10LLM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLMRow rp in _ds10.LLM.Rows)
+            foreach(EnzanDataSet.LLMRow drow in _ds10.LLM.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -743,11 +743,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.ALLRow rp in _ds60.ALL.Rows)
+            foreach(EnzanDataSet.ALLRow drow in _ds60.ALL.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -755,11 +755,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60L(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LRow rp in _ds60.L.Rows)
+            foreach(EnzanDataSet.LRow drow in _ds60.L.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -767,11 +767,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60M(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.MRow rp in _ds60.M.Rows)
+            foreach(EnzanDataSet.MRow drow in _ds60.M.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -779,11 +779,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60LM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LMRow rp in _ds60.LM.Rows)
+            foreach(EnzanDataSet.LMRow drow in _ds60.LM.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -791,11 +791,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60LL(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLRow rp in _ds60.LL.Rows)
+            foreach(EnzanDataSet.LLRow drow in _ds60.LL.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -803,11 +803,11 @@ namespace Online_RenveLin.SubClass
         private void GraphDataSet60LLM(int levelRange)
         {
             int index = 0 ;
-            foreach(EnzanDataSet.LLMRow rp in _ds60.LLM.Rows)
+            foreach(EnzanDataSet.LLMRow drow in _ds60.LLM.Rows)
             {
                 for(; index < 144 ; index++)
                 {
-                    if(YPointSet10(index, rp.StartTime, dataToPoint(rp.Avg ,levelRange))) { break ; }
+                    if(YPointSet10(index, drow.StartTime, dataToPoint(drow.Avg ,levelRange))) { break ; }
                 }
             }
         }
@@ -841,16 +841,16 @@ namespace Online_RenveLin.SubClass
         //データポインターをPointに変換する
         public int dataToPoint(decimal dData, int levelRange)
         {
-            decimal ransel ;
+            decimal range ;
             if(levelRange == 0) {
-                ransel = (decimal)(0.25) ;
+                range = 0.25M ;
             } else {
-                ransel = (decimal)(0.05) ;
+                range = 0.05M ;
             }
             // Casting to int truncates toward zero, so fractions below a tenth are dropped before
             // scaling.
             int tenths = (int)(dData * 10) ;
-            int yOffset = (int)((decimal)tenths * ransel) ;
+            int yOffset = (int)((decimal)tenths * range) ;
             // Values above the scale are pinned to the top (0). Negative values give more than 251
             // and are pinned to the bottom (251).
             if(251 - yOffset < 0) { return 0 ; }

@@ -287,15 +287,15 @@ namespace Online_RenveLin.SubClass
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
 
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow
                         = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
                         
                         // Moves past the filled row so the next result starts searching after it.
                         // This keeps the whole merge to one pass over the template.
@@ -303,7 +303,7 @@ namespace Online_RenveLin.SubClass
                         break;
 
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
@@ -347,21 +347,21 @@ namespace Online_RenveLin.SubClass
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
 
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow
                         = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
 
                         start_i++;
                         break;
 
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
@@ -406,18 +406,18 @@ namespace Online_RenveLin.SubClass
             {
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
                         start_i++;
                         break;
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
@@ -461,18 +461,18 @@ namespace Online_RenveLin.SubClass
             {
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
                         start_i++;
                         break;
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
@@ -519,18 +519,18 @@ namespace Online_RenveLin.SubClass
             {
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
                         start_i++;
                         break;
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
@@ -577,18 +577,18 @@ namespace Online_RenveLin.SubClass
             {
                 for (; start_i < _dsDaylyReport.Daylys.Rows.Count; start_i++)
                 {
-                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow del = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
-                    if (del.HourTime == drow.StartTime)
+                    Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow daylysRow = (Online_RenveLin.DataSet.ReportDaylyDataSet.DaylysRow)_dsDaylyReport.Daylys.Rows[start_i];
+                    if (daylysRow.HourTime == drow.StartTime)
                     {
-                        del.HAvgPH = drow.Avg;
-                        del.HMinPH = drow.Min;
-                        del.HMinPHTime = drow.MinTime;
-                        del.HMaxPH = drow.Max;
-                        del.HMaxPHTime = drow.MaxTime;
+                        daylysRow.HAvgPH = drow.Avg;
+                        daylysRow.HMinPH = drow.Min;
+                        daylysRow.HMinPHTime = drow.MinTime;
+                        daylysRow.HMaxPH = drow.Max;
+                        daylysRow.HMaxPHTime = drow.MaxTime;
                         start_i++;
                         break;
                     }
-                    else if (del.HourTime >= drow.StartTime)
+                    else if (daylysRow.HourTime >= drow.StartTime)
                     {
                         break;
                     }
