@@ -60,9 +60,9 @@ namespace Online_RenveLin
         private string _headerID = null;
 
         /// <summary>ヘッダーフォーマットを扱うクラス</summary>
-        private SubClass.HeaderFormat _headerFormat = null;
+        private HeaderFormat _headerFormat = null;
         /// <summary>オンラインパケットのフォーマットを扱うクラス</summary>
-        private SubClass.RenveLinFormat _formatRenveLin = null;
+        private RenveLinFormat _formatRenveLin = null;
 
 
         /// <summary>
@@ -84,8 +84,8 @@ namespace Online_RenveLin
             this._timeSection3 = BitVector32.CreateSection(59, this._timeSection2);
             this._timeSection4 = BitVector32.CreateSection(59, this._timeSection3);
             this._timeSection5 = BitVector32.CreateSection(23, this._timeSection4);
-            this._formatRenveLin    = new SubClass.RenveLinFormat();
-            this._headerFormat = new SubClass.HeaderFormat(type);
+            this._formatRenveLin    = new RenveLinFormat();
+            this._headerFormat = new HeaderFormat(type);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Online_RenveLin
         private bool IsValidSerial(byte[] buf, string serial)
         {
             // Only the serial string is compared with the configured one; buf is not read.
-            return (SubClass.ConfigClass.SerialNum == serial) ? true : false;
+            return (ConfigClass.SerialNum == serial) ? true : false;
         }
         /// <summary>
         /// 受信データのシリアル番号が登録されているものかどうかを調べる
@@ -547,7 +547,7 @@ namespace Online_RenveLin
                 this.dataset_RENVELIN.TDPH.Clear();
 
                 RENVELINDataSet.TDPHRow dr = (RENVELINDataSet.TDPHRow)copyTable.Rows[0];
-                DateTime startTime = SubClass.AssistClass.StartTimeSetting(dr.SokuteiTime, 10);
+                DateTime startTime = AssistClass.StartTimeSetting(dr.SokuteiTime, 10);
                 DateTime endTime   = startTime.AddMinutes(10);
 
                 // Rows must be ascending. A new file is started whenever a row falls outside the
@@ -564,7 +564,7 @@ namespace Online_RenveLin
                         // DataTableをクリアし、ファイル出力開始時間にレコード登録日時をセットしてから再度処理を継続する
                         this.dataset_RENVELIN.TDPH.Clear();
 
-                        startTime = SubClass.AssistClass.StartTimeSetting(dr2.SokuteiTime, 10);
+                        startTime = AssistClass.StartTimeSetting(dr2.SokuteiTime, 10);
                         endTime   = startTime.AddMinutes(10);
                     }
 

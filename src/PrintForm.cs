@@ -221,7 +221,7 @@ namespace Online_RenveLin
         private void DaylyPrint()
         {
             //それぞれのタスクの定義。
-            PrintEnzanBoth _printEnzanBoth = new PrintEnzanBoth(
+            PrintEnzanBoth printEnzanBoth = new PrintEnzanBoth(
                 this._colorItem,
                 this._alarmItemPH,
                 this._alarmItemDK,
@@ -233,9 +233,9 @@ namespace Online_RenveLin
             {
                 pb.Show();
 
-                _printEnzanBoth.StartSetting();
+                printEnzanBoth.StartSetting();
                 // The date and hour range is set once, before any day is loaded.
-                _printEnzanBoth.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
+                printEnzanBoth.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
                     comboBox_StartTime.SelectedItem.ToString(), this.comboBox_EndTime.SelectedItem.ToString());
 
                 // Both ends use .Date, so a time of day on either picker cannot drop the last day.
@@ -251,23 +251,23 @@ namespace Online_RenveLin
                     // Load refer to the day just loaded.
                     this._enzan.Load(targetDir, true);
 
-                    _printEnzanBoth.DsPH_01 = this._enzan.DsPH_01;
-                    _printEnzanBoth.DsPH_10 = this._enzan.DsPH_10;
-                    _printEnzanBoth.DsPH_60 = this._enzan.DsPH_60;
-                    _printEnzanBoth.DsPH_DD = this._enzan.DsPH_DD;
-                    _printEnzanBoth.DsDK_01 = this._enzan.DsDK_01;
-                    _printEnzanBoth.DsDK_10 = this._enzan.DsDK_10;
-                    _printEnzanBoth.DsDK_60 = this._enzan.DsDK_60;
-                    _printEnzanBoth.DsDK_DD = this._enzan.DsDK_DD;
+                    printEnzanBoth.DsPH_01 = this._enzan.DsPH_01;
+                    printEnzanBoth.DsPH_10 = this._enzan.DsPH_10;
+                    printEnzanBoth.DsPH_60 = this._enzan.DsPH_60;
+                    printEnzanBoth.DsPH_DD = this._enzan.DsPH_DD;
+                    printEnzanBoth.DsDK_01 = this._enzan.DsDK_01;
+                    printEnzanBoth.DsDK_10 = this._enzan.DsDK_10;
+                    printEnzanBoth.DsDK_60 = this._enzan.DsDK_60;
+                    printEnzanBoth.DsDK_DD = this._enzan.DsDK_DD;
 
-                    _printEnzanBoth.DsCM01 = this._enzan.DsCM_01;
-                    _printEnzanBoth.DsCM10 = this._enzan.DsCM_10;
-                    _printEnzanBoth.DsCM60 = this._enzan.DsCM_60;
-                    _printEnzanBoth.DsCMDD = this._enzan.DsCM_DD;
+                    printEnzanBoth.DsCM01 = this._enzan.DsCM_01;
+                    printEnzanBoth.DsCM10 = this._enzan.DsCM_10;
+                    printEnzanBoth.DsCM60 = this._enzan.DsCM_60;
+                    printEnzanBoth.DsCMDD = this._enzan.DsCM_DD;
 
                     // DaySetting runs inside the loop, before the next Load, while the assigned
                     // properties still hold this day's data.
-                    _printEnzanBoth.DaySetting(this.reportDaylyControl.GpMinFlag,
+                    printEnzanBoth.DaySetting(this.reportDaylyControl.GpMinFlag,
                         this.reportDaylyControl.EnzanRangeExceptOutOfLimit,
                         this.reportDaylyControl.EnzanRangeExceptMaintenance,
                         this._dkLevelRange, this._phLevelRange, dir);
@@ -282,7 +282,7 @@ namespace Online_RenveLin
             // using block.
             using (PreviewForm wpForm = new PreviewForm())
             {
-                wpForm.ReportSource = _printEnzanBoth.Report;                
+                wpForm.ReportSource = printEnzanBoth.Report;                
                 wpForm.ShowDialog();
             }
         }
@@ -293,7 +293,7 @@ namespace Online_RenveLin
         private void DaylyPrintPH()
         {
             //それぞれのタスクの定義。
-            PrintEnzanPH _printEnzan = new PrintEnzanPH(
+            PrintEnzanPH printEnzan = new PrintEnzanPH(
                 this._colorItem,
                 this._alarmItemPH,
                 this.checkBox_PrintDate.Checked,
@@ -304,8 +304,8 @@ namespace Online_RenveLin
             {
                 pb.Show();
 
-                _printEnzan.StartSetting();
-                _printEnzan.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
+                printEnzan.StartSetting();
+                printEnzan.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
                     comboBox_StartTime.SelectedItem.ToString(), this.comboBox_EndTime.SelectedItem.ToString());
 
                 for (DateTime printDate = dateTimePicker_StartDate.Value.Date;
@@ -317,17 +317,17 @@ namespace Online_RenveLin
 
                     this._enzan.Load(targetDir, true);
 
-                    _printEnzan.Ds01 = this._enzan.DsPH_01;
-                    _printEnzan.Ds10 = this._enzan.DsPH_10;
-                    _printEnzan.Ds60 = this._enzan.DsPH_60;
-                    _printEnzan.DsDD = this._enzan.DsPH_DD;
+                    printEnzan.Ds01 = this._enzan.DsPH_01;
+                    printEnzan.Ds10 = this._enzan.DsPH_10;
+                    printEnzan.Ds60 = this._enzan.DsPH_60;
+                    printEnzan.DsDD = this._enzan.DsPH_DD;
 
-                    _printEnzan.DsCM01 = this._enzan.DsCM_01;
-                    _printEnzan.DsCM10 = this._enzan.DsCM_10;
-                    _printEnzan.DsCM60 = this._enzan.DsCM_60;
-                    _printEnzan.DsCMDD = this._enzan.DsCM_DD;
+                    printEnzan.DsCM01 = this._enzan.DsCM_01;
+                    printEnzan.DsCM10 = this._enzan.DsCM_10;
+                    printEnzan.DsCM60 = this._enzan.DsCM_60;
+                    printEnzan.DsCMDD = this._enzan.DsCM_DD;
 
-                    _printEnzan.DaySetting(this.reportDaylyControl.GpMinFlag,
+                    printEnzan.DaySetting(this.reportDaylyControl.GpMinFlag,
                         this.reportDaylyControl.EnzanRangeExceptOutOfLimit,
                         this.reportDaylyControl.EnzanRangeExceptMaintenance,
                         this._phLevelRange, dir);
@@ -338,7 +338,7 @@ namespace Online_RenveLin
 
             using (PreviewForm wpForm = new PreviewForm())
             {
-                wpForm.ReportSource = _printEnzan.Report;                
+                wpForm.ReportSource = printEnzan.Report;                
                 wpForm.ShowDialog();
             }
         }
@@ -349,7 +349,7 @@ namespace Online_RenveLin
         private void DaylyPrintDK()
         {
             //それぞれのタスクの定義。
-            PrintEnzanDK _printEnzan = new PrintEnzanDK(
+            PrintEnzanDK printEnzan = new PrintEnzanDK(
                 this._colorItem,
                 this._alarmItemDK,
                 this.checkBox_PrintDate.Checked,
@@ -360,8 +360,8 @@ namespace Online_RenveLin
             {
                 pb.Show();
 
-                _printEnzan.StartSetting();
-                _printEnzan.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
+                printEnzan.StartSetting();
+                printEnzan.TimeAreaAdd(dateTimePicker_StartDate.Value.Date, dateTimePicker_EndDate.Value.Date,
                     comboBox_StartTime.SelectedItem.ToString(), this.comboBox_EndTime.SelectedItem.ToString());
 
                 for (DateTime printDate = dateTimePicker_StartDate.Value.Date;
@@ -373,17 +373,17 @@ namespace Online_RenveLin
 
                     this._enzan.Load(targetDir, true);
 
-                    _printEnzan.Ds01 = this._enzan.DsDK_01;
-                    _printEnzan.Ds10 = this._enzan.DsDK_10;
-                    _printEnzan.Ds60 = this._enzan.DsDK_60;
-                    _printEnzan.DsDD = this._enzan.DsDK_DD;
+                    printEnzan.Ds01 = this._enzan.DsDK_01;
+                    printEnzan.Ds10 = this._enzan.DsDK_10;
+                    printEnzan.Ds60 = this._enzan.DsDK_60;
+                    printEnzan.DsDD = this._enzan.DsDK_DD;
 
-                    _printEnzan.DsCM01 = this._enzan.DsCM_01;
-                    _printEnzan.DsCM10 = this._enzan.DsCM_10;
-                    _printEnzan.DsCM60 = this._enzan.DsCM_60;
-                    _printEnzan.DsCMDD = this._enzan.DsCM_DD;
+                    printEnzan.DsCM01 = this._enzan.DsCM_01;
+                    printEnzan.DsCM10 = this._enzan.DsCM_10;
+                    printEnzan.DsCM60 = this._enzan.DsCM_60;
+                    printEnzan.DsCMDD = this._enzan.DsCM_DD;
 
-                    _printEnzan.DaySetting(this.reportDaylyControl.GpMinFlag,
+                    printEnzan.DaySetting(this.reportDaylyControl.GpMinFlag,
                         this.reportDaylyControl.EnzanRangeExceptOutOfLimit,
                         this.reportDaylyControl.EnzanRangeExceptMaintenance,
                         this._dkLevelRange, dir);
@@ -394,7 +394,7 @@ namespace Online_RenveLin
 
             using (PreviewForm wpForm = new PreviewForm())
             {
-                wpForm.ReportSource = _printEnzan.Report;                
+                wpForm.ReportSource = printEnzan.Report;                
                 wpForm.ShowDialog();
             }
         }
@@ -427,7 +427,7 @@ namespace Online_RenveLin
         /// </summary>
         private void MonthlyWPPrint()
         {
-            PrintEnzanMonthly _printEnzan =
+            PrintEnzanMonthly printEnzan =
                 new PrintEnzanMonthly(this.checkBox_PrintDate.Checked, reportMonthlyControl.Tokki);
 
             // Both ends are moved to the 1st of their month, because a monthly report covers whole
@@ -450,8 +450,8 @@ namespace Online_RenveLin
             {
                 pb.Show();
 
-                _printEnzan.StartSetting();
-                _printEnzan.DayAreaAdd(startDay, endDay);
+                printEnzan.StartSetting();
+                printEnzan.DayAreaAdd(startDay, endDay);
 
                 while (endDay > startDay)
                 {
@@ -460,7 +460,7 @@ namespace Online_RenveLin
                         // The month has just changed, so the previous day belongs to the month
                         // that ended. That month is closed with its "yyyyMM" before the first day
                         // of the new month is loaded.
-                        _printEnzan.MonthSetting(startDay.AddDays(-1).ToString("yyyyMM"));
+                        printEnzan.MonthSetting(startDay.AddDays(-1).ToString("yyyyMM"));
                         compMonth = startDay.Month;
                     }
 
@@ -469,10 +469,10 @@ namespace Online_RenveLin
 
                     this._enzan.Load(targetDir, true);
                     
-                    _printEnzan.DsPH_DD = this._enzan.DsPH_DD;
-                    _printEnzan.DsDK_DD = this._enzan.DsDK_DD;
+                    printEnzan.DsPH_DD = this._enzan.DsPH_DD;
+                    printEnzan.DsDK_DD = this._enzan.DsDK_DD;
 
-                    _printEnzan.DaySetting();
+                    printEnzan.DaySetting();
 
                     startDay = startDay.AddDays(1);
 
@@ -481,12 +481,12 @@ namespace Online_RenveLin
                 // After the loop, startDay is one day past the last day loaded, so stepping back
                 // one day gives the month of that last day. This closes the final month, which the
                 // change test inside the loop never reaches.
-                _printEnzan.MonthSetting(startDay.AddDays(-1).ToString("yyyyMM"));
+                printEnzan.MonthSetting(startDay.AddDays(-1).ToString("yyyyMM"));
             }
 
             using (PreviewForm wpForm = new PreviewForm())
             {
-                wpForm.ReportSource = _printEnzan.Report;
+                wpForm.ReportSource = printEnzan.Report;
                 wpForm.ShowDialog();
             }
         }
