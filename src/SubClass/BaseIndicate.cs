@@ -33,19 +33,19 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         protected void drawIndicate10(Graphics g, int[] xPoints, short[] yPoints, Pen pen, int top)
         {
-            int preMin = 0;
+            int expectedX = 0;
             for (int z = 0; z < 144; z++)
             {
                 // A slot is drawn only when its x equals the expected 4-pixel step. With x = 4*n
-                // this holds for every slot. If an x ever broke the sequence, preMin would stop
+                // this holds for every slot. If an x ever broke the sequence, expectedX would stop
                 // advancing and every later slot would be skipped.
-                if (xPoints[z] == preMin)
+                if (xPoints[z] == expectedX)
                 {
                     if (yPoints[z] != 0)
                     {
                         g.DrawLine(pen, xPoints[z], top, xPoints[z] + 4 + 1, top);
                     }
-                    preMin += 4;
+                    expectedX += 4;
                 }
             }
         }
@@ -56,17 +56,17 @@ namespace Online_RenveLin.SubClass
         /// </summary>
         protected void drawIndicate60(Graphics g, int[] xPoints, short[] yPoints, Pen pen, int top)
         {
-            int preMin = 0;
+            int expectedX = 0;
             for (int z = 0; z < 24; z++)
             {
                 // Same sequence check as the ten-minute case, here with a 24-pixel step.
-                if (xPoints[z] == preMin)
+                if (xPoints[z] == expectedX)
                 {
                     if (yPoints[z] != 0)
                     {
                         g.DrawLine(pen, xPoints[z], top, xPoints[z] + 24 + 1, top);
                     }
-                    preMin += 24;
+                    expectedX += 24;
                 }
             }
         }

@@ -81,17 +81,17 @@ namespace Online_RenveLin.SubClass
             }
             
             string key;
-            int iVal;
+            int labelValue;
 
             //上限から目盛り幅ずつ６つ表示する。
             for (int i = 0; i < 6; ++i)
             {
                 // For example, with a maximum of 100 and a step of 20, the labels are 100, 80, 60,
                 // 40, 20 and 0.
-                iVal = iDK - (i * viewScal);
+                labelValue = iDK - (i * viewScal);
                 //印刷画面では0番目に
                 key = string.Format("Text_GraphV{0:D2}", (5 - i));
-                ((CrystalDecisions.CrystalReports.Engine.TextObject)ReportDefinition.ReportObjects[key]).Text = iVal.ToString("D");
+                ((CrystalDecisions.CrystalReports.Engine.TextObject)ReportDefinition.ReportObjects[key]).Text = labelValue.ToString("D");
 
             }
         }
